@@ -1,0 +1,3 @@
+internal class LookupTables {
+    internal static System.Collections.Generic.Dictionary<string, int> Codes;
+}
