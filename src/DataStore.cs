@@ -1,8 +1,20 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlServerCe;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml.Serialization;
 
 namespace GaldeNor
 {
+    /// <summary>
+    /// Data vrstva: lokální databáze (ODBCinterface), seznamy pro obrazovky a komunikace se
+    /// serverem (phCommSync).
+    /// </summary>
     public partial class DataStore
     {
         /// <summary>
