@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SqlCeApplication;
 using System.Xml.Serialization;
 using System.Data.SqlServerCe;
 using GaldeNor;
@@ -619,7 +618,7 @@ namespace GaldeNor
                 e.Handled = true;
                 return;
             }
-            if (e.KeyCode.ToString().Equals("Return"))
+            if (e.KeyCode == Keys.Return)
             {
                 // Mode 0 only opens the address card. Mode 1 was entered from an order and copies
                 // the chosen address into that order, then returns to it.

@@ -27,7 +27,7 @@ namespace GaldeNor
                 // Enter while the tab list is open applies the chosen tab as a filter, clears the
                 // search text and collapses the tab, storage and tree selectors; closing the
                 // dropdown last keeps it from staying open over the restored labels.
-                if (e.KeyCode.ToString().Equals("Return")) {
+                if (e.KeyCode == Keys.Return) {
                     filterSKzTree();
                     tbIDS.Text = "";
                     llSZzalozka.Visible = conf.altTreeMode!=0;
@@ -37,7 +37,7 @@ namespace GaldeNor
                 }
                 e.Handled = true;
             } else {
-                if (e.KeyCode.ToString().Equals("Return")) {
+                if (e.KeyCode == Keys.Return) {
                     // A leading "+" marks the text as a barcode; anything else acts on the item
                     // under the cursor.
                     if(!tbIDS.Text.StartsWith("+"))
@@ -505,7 +505,7 @@ namespace GaldeNor
             // Delivery address and note are read from the database only for a saved document; a
             // new one starts with empty fields.
             if (id>-1) {
-                lbOBJdetDodaci.Text = ds.getValueByID(dt, "ulice2+', '+psc2+' 'obec2", id, "-");
+                lbOBJdetDodaci.Text = ds.getValueByID(dt, "ulice2+', '+psc2+' '+obec2", id, "-");
                 tbOBJmiscFirma.Tag = ds.getValueByID(dt, "Firma2", id, "");
                 tbOBJmiscJmeno.Tag = ds.getValueByID(dt, "Jmeno2", id, "");
                 tbOBJmiscUlice.Tag = ds.getValueByID(dt, "Ulice2", id, "");

@@ -276,10 +276,10 @@ namespace GaldeNor {
 			btnAboutUpdate.Enabled = false;
 			if (FileDownloader.DownloadFile(
 				"http://updates.example/galdenor/GaldeNor.exe",
-				(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase) + ".new")
+				System.Reflection.Assembly.GetExecutingAssembly().Location + ".new")
 				&& FileDownloader.DownloadFile(
 				"http://updates.example/galdenor/update.exe",
-				(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).Replace("GaldeNor.exe", "update.exe"))) {
+				System.Reflection.Assembly.GetExecutingAssembly().Location.Replace("GaldeNor.exe", "update.exe"))) {
 				lbAboutMessage.ForeColor = Color.Green;
 				lbAboutMessage.Text = "Aktualizace byla stažena, nyní bude provedena, aplikace se poté automaticky restartuje...";
 				btnAboutUpdate.Visible = false;
@@ -298,13 +298,13 @@ namespace GaldeNor {
 
 		private void btnAboutPerform_Click(object sender, EventArgs e) {
 			btnAboutPerform.Enabled = true;
-			string file = (System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).Replace("GaldeNor.exe", "update.exe");
+			string file = System.Reflection.Assembly.GetExecutingAssembly().Location.Replace("GaldeNor.exe", "update.exe");
 			System.Diagnostics.Process.Start(file, "");
 			System.Diagnostics.Process.GetCurrentProcess().Kill();
 		}
 
 		private void tvSKz_KeyDown(object sender, KeyEventArgs e) {
-			if (e.KeyCode.ToString() == "Return") {
+			if (e.KeyCode == Keys.Return) {
 				filterSKzTree();
 			}
 		}
