@@ -14,13 +14,15 @@ namespace GaldeNor.Tests
     public class FormHarness : IDisposable
     {
         internal static readonly string programDir = Path.GetDirectoryName(typeof(FrmApplication).Assembly.Location);
-        internal readonly string dir = Path.Combine(Path.GetTempPath(), "galdenor-" + Guid.NewGuid());
+        internal string dir = Path.Combine(Path.GetTempPath(), "galdenor-" + Guid.NewGuid());
         internal readonly List<string> messages = new List<string>();
         internal FrmApplication frm;
+        internal bool keepDir;
         private readonly Timer closer = new Timer { Interval = 100 };
 
-        internal FormHarness(Action<Configuration> configure = null)
+        internal FormHarness(Action<Configuration> configure = null, string reuseDir = null)
         {
+            dir = reuseDir ?? dir;
             Directory.CreateDirectory(dir);
             Configuration conf = new Configuration
             {
@@ -142,7 +144,7 @@ namespace GaldeNor.Tests
             closer.Stop();
             frm.Dispose();
             File.Delete(Path.Combine(programDir, "GaldeNor.xml"));
-            try { Directory.Delete(dir, true); } catch { }
+            if (!keepDir) try { Directory.Delete(dir, true); } catch { }
         }
     }
 

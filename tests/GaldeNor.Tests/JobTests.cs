@@ -11,7 +11,7 @@ namespace GaldeNor.Tests
     [Collection("forms")]
     public class JobTests
     {
-        private static FormHarness started(Action<Configuration> configure = null)
+        internal static FormHarness started(Action<Configuration> configure = null, string reuseDir = null)
         {
             FormHarness h = new FormHarness(c =>
             {
@@ -20,8 +20,8 @@ namespace GaldeNor.Tests
                 c.synchronizedPrices = new List<string> { "Prodej", "Velkoobchod", "VNC" };
                 c.onlinePrices = new List<string> { "Prodej", "Velkoobchod", "VNC" };
                 configure?.Invoke(c);
-            });
-            h.login("heslo", FormHarness.sample);
+            }, reuseDir);
+            h.login("heslo", reuseDir == null ? FormHarness.sample : (Action<FormHarness>)null);
             return h;
         }
 
