@@ -252,6 +252,61 @@ namespace GaldeNor
         //print slip
         internal void printSlip(int slipType, DataStore.OBJ order)
         {
+            // A 2-inch slip holds 40 characters a line in the small font, 32 in the normal one
+            // and 16 in the big one (double width); GS ! 0 ends the big size, which ESC M keeps.
+            const int width = 40, wNormal = 32, wBig = 16;
+            string nl = Environment.NewLine;
+            string pEnd = seq("29, 33, 0");
+            string line = new string('-', width) + nl;
+            Func<string, int, string> cut = (s, w) => (s ?? "").Length > w ? s.Substring(0, w) : (s ?? "");
+            Func<double, string> num = d => d.ToString("N2");
+            // texts (customer, addresses, note) are broken between words into lines of the width
+            Func<string, string> wrap = s =>
+            {
+                string r = "";
+                for (s = (s ?? "").Replace("\r", "").Replace('\n', ' ').Trim(); s.Length > width; )
+                {
+                    int i = s.LastIndexOf(' ', width);
+                    if (i <= 0) i = width;
+                    r += s.Substring(0, i).TrimEnd() + nl;
+                    s = s.Substring(i).TrimStart();
+                }
+                return r + s + nl;
+            };
+
+            string data = pCz() + pBig() + (slipType == 1 ? "Faktura" : "Objednávka") + nl
+                        + cut(order.cislo, wBig) + nl + pEnd + pNormal();
+            data += "Datum:     " + order.datum.ToString("d.M.yyyy") + nl;
+            data += "Splatnost: " + order.datDo.ToString("d.M.yyyy") + nl;
+            data += cut("Vystavil:  " + userName, wNormal) + nl;
+            data += pSmall() + line + "Odběratel:" + nl + wrap(order.firma) + wrap(order.adresa);
+            string psc2obec2 = ((order.psc2 ?? "") + " " + (order.obec2 ?? "")).Trim();
+            if (((order.firma2 ?? "") + (order.jmeno2 ?? "") + (order.ulice2 ?? "") + psc2obec2).Trim() != "")
+            {
+                data += "Dodací adresa:" + nl;
+                foreach (string s in new string[] { order.firma2, order.jmeno2, order.ulice2, psc2obec2 })
+                    if ((s ?? "").Trim() != "")
+                        data += wrap(s);
+            }
+            if ((order.text ?? "").Trim() != "")
+                data += "Poznámka:" + nl + wrap(order.text);
+            data += line;
+            foreach (DataStore.OBJpol pol in order.items)
+            {
+                // Without the discount the unit price after discount is printed, so that
+                // quantity x unit price still gives the line total.
+                bool disc = printDiscount && pol.discount != 0;
+                double unit = disc ? pol.priceMJ : pol.priceMJ * (100d - pol.discount) / 100d;
+                string calc = "  " + pol.qty.ToString("0.###") + " " + pol.mj + " x " + num(unit)
+                            + (disc ? " -" + pol.discount.ToString("0.##") + "%" : "");
+                string total = " = " + num(pol.price);
+                data += cut(pol.ids + " " + pol.nazev, width) + nl
+                      + cut(calc, width - total.Length).PadRight(width - total.Length) + total + nl;
+            }
+            data += line + pNormal();
+            data += "Celkem bez DPH:" + num(order.price).PadLeft(wNormal - 15) + nl;
+            data += "Celkem s DPH:" + nl + pBig() + num(order.priceVAT).PadLeft(wBig) + nl + pEnd + pNormal();
+            printData(data + nl + nl + nl);
         }
 
         //template escp commands for printing
