@@ -133,7 +133,7 @@ namespace GaldeNor
             {
                 // When no path is set, the database is expected beside the executable, e.g.
                 // ".../GaldeNor.exe" becomes ".../GaldeNor.sdf".
-                dbPath = System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase.Replace("GaldeNor.exe", "GaldeNor.sdf");
+                dbPath = System.Reflection.Assembly.GetExecutingAssembly().Location.Replace("GaldeNor.exe", "GaldeNor.sdf");
             }
 
         }
@@ -406,9 +406,7 @@ namespace GaldeNor
         {            
             try
             {
-                string drivePath = System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase;
-                // The folder is cut at the last backslash of the code base.
-                drivePath = drivePath.Substring(0, drivePath.LastIndexOf("\\"));
+                string drivePath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 XmlSerializer serializer = new XmlSerializer(GetType());
                 FileStream fs = new FileStream(drivePath + "\\GaldeNor.xml", FileMode.Create);
                 serializer.Serialize(fs, this);

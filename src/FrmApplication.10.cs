@@ -151,6 +151,7 @@ namespace GaldeNor
         /// The fields mirror the native battery status layout in declaration order, so reordering
         /// or resizing them changes how any filled data lines up.
         /// </summary>
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
         public class SYSTEM_POWER_STATUS_EX
         {
             public byte ACLineStatus;

@@ -57,11 +57,8 @@ namespace GaldeNor
             XmlSerializer xmlSerializer = new XmlSerializer(this.conf.GetType());
             try
             {
-                // CodeBase is the full path of the executable. Cutting at the last backslash
-                // leaves its folder, so the XML is looked for next to the program wherever it is
-                // installed.
-                string text = System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase;
-                text = text.Substring(0, text.LastIndexOf("\\"));
+                // The XML is looked for in the program's folder wherever it is installed.
+                string text = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 FileStream fileStream = new FileStream(text + "\\GaldeNor.xml", FileMode.Open);
                 this.conf = (Configuration)xmlSerializer.Deserialize(fileStream);
                 fileStream.Close();

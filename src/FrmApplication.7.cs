@@ -8,8 +8,7 @@ using System.Resources;
 using System.Xml.Schema;
 using System.Xml.Xsl;
 
-using DataStore;
-using PHproperties;
+using static GaldeNor.DataStore;
 
 
 namespace GaldeNor
@@ -289,7 +288,7 @@ namespace GaldeNor
                 }
                 try
                 {
-                    string skzKoef = ds.getValueByID("SKz", koefName, ds.obj[loadedOrder].items[OBJdetCursor - lastOBJfrom].SKzID, "1");
+                    string skzKoef = ds.getValueByID("SKz", koefName, ds.obj[loadedOrder].items[OBJdetCursor].SKzID, "1");
                     // The dot is swapped for a comma so the value parses under a comma-decimal
                     // culture. A missing or unparsable value leaves koef at 1.
                     if (skzKoef != "") { koef = double.Parse(skzKoef.Replace('.', ',')); }

@@ -522,8 +522,7 @@ namespace GaldeNor {
             tmpSer = new XmlSerializer(conf.GetType());
             try {
                 FileStream tmpStr;
-                // CodeBase is a URI string, not a plain file path.
-                tmpStr = new FileStream(Assembly.GetExecutingAssembly().GetName().CodeBase + "\\GaldeNor.xml", FileMode.Open);
+                tmpStr = new FileStream(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\GaldeNor.xml", FileMode.Open);
                 conf = (Configuration)tmpSer.Deserialize(tmpStr);
                 tmpStr.Close();
             }
