@@ -147,6 +147,7 @@ namespace GaldeNor {
                 lblConfigStores[tmpCnt].Location = new Point(5+(tmpCnt/8)*270, 5 + (tmpCnt % 8) * 33);
                 lblConfigStores[tmpCnt].Size = new Size(240,30);
                 lblConfigStores[tmpCnt].Click += new EventHandler(lblConfigStorePrice_Click);
+                lblConfigStores[tmpCnt].LinkArea = new LinkArea(0, 0);
                 tpConfigSklady.Controls.Add(lblConfigStores[tmpCnt]);
             }
             // Builds the same three-state labels for the price levels, in id order.
@@ -197,6 +198,7 @@ namespace GaldeNor {
                 lblConfigPrices[tmpCnt].Location = new Point(5 + (tmpCnt / 8) * 270, 5 + (tmpCnt % 8) * 33);
                 lblConfigPrices[tmpCnt].Size = new Size(240, 30);
                 lblConfigPrices[tmpCnt].Click += new EventHandler(lblConfigStorePrice_Click);
+                lblConfigPrices[tmpCnt].LinkArea = new LinkArea(0, 0);
                 tpConfigCeny.Controls.Add(lblConfigPrices[tmpCnt]);
             }
         }
