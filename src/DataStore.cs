@@ -1,13 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlServerCe;
-using System.Globalization;
-using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Text;
-using System.Windows.Forms;
-using System.Xml.Serialization;
 
 namespace GaldeNor
 {
