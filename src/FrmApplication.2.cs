@@ -675,7 +675,6 @@ namespace GaldeNor
             this.llClose.Size = new System.Drawing.Size(50, 15);
             this.llClose.TabIndex = 7;
             this.llClose.Text = "Ukončit";
-            this.llClose.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.llClose.Click += new System.EventHandler(this.llClose_Click);
             // 
             // lbMainPosition
