@@ -15,11 +15,11 @@ pids=()
 trap 'kill "${pids[@]}" 2>/dev/null; [ -f "$run/printer.out.pid" ] && stubs/printer/printer.sh stop "$run/printer.out"' EXIT
 mono stubs/server/bin/Debug/net48/GaldeNorServer.exe 3600 "$run/accounting.db" 2>>"$run/server.log" & pids+=($!)
 stubs/updates/publish.sh "$out" "$run/updates" >/dev/null
-python3 stubs/updates/serve.py "$run/updates" 8088 2>>"$run/updates.log" & pids+=($!)
+python3 stubs/updates/serve.py "$run/updates" 8089 2>>"$run/updates.log" & pids+=($!)
 port=$(sed -n 's:.*<serialPort>\(.*\)</serialPort>.*:\1:p' "$out/GaldeNor.xml")
 cd "$out"
 [ -n "$port" ] && "$root/stubs/printer/printer.sh" start "$port" "$run/printer.out" >/dev/null
 
 export LANG=cs_CZ.UTF-8 MONO_IOMAP=all XENVIRONMENT="$root/device.xres"
-export LD_PRELOAD="$("$root/stubs/printer/printer.sh" shim)" http_proxy=http://127.0.0.1:8088/
+export LD_PRELOAD="$("$root/stubs/printer/printer.sh" shim)" http_proxy=http://127.0.0.1:8089/
 if [ -n "$DISPLAY" ]; then mono GaldeNor.exe; else xvfb-run -a -s "-screen 0 800x480x24" mono GaldeNor.exe; fi

@@ -119,6 +119,7 @@ namespace GaldeNor.Tests
             h.sql("insert into sCIN values (1, 'Obchod')");
             h.sql("insert into sFormUh values (1, 'Hotově')");
             h.sql("insert into sFormUh values (2, 'Převodem')");
+            h.sql("insert into zkratky values ('dd', 'dodat do')");
             string[] names = { "Šroubovák křížový", "Kladivo zámečnické", "Pilka na železo", "Metr svinovací", "Kleště kombinované", "Vrtačka příklepová", "Hmoždinky 8 mm", "Šrouby do dřeva", "Pájka cínová" };
             for (int i = 1; i <= names.Length; i++)
             {

@@ -167,11 +167,14 @@ namespace GaldeNor.Tests
                 Assert.Equal("450,00", h.get<Label>("lbOBJdetCenaBez").Text);
                 Assert.Equal("544,50", h.get<Label>("lbOBJdetCenaS").Text);
 
+                h.click("btnOBJdetMisc");
+                h.type("tbOBJmiscText", "dd ");
+                h.click("btnOBJmiscOK");
                 h.click("btnOBJdetOK");
                 answer(h, DialogResult.Yes);
                 answer(h, DialogResult.Yes);
-                string[,] saved = h.ds.sqlCommand("select stav, Firma, price from OBJ");
-                Assert.Equal(new[,] { { "2", "Čedok Žďár", 450.ToString() } }, saved);
+                string[,] saved = h.ds.sqlCommand("select stav, Firma, price, pozn from OBJ");
+                Assert.Equal(new[,] { { "2", "Čedok Žďár", 450.ToString(), "dodat do " } }, saved);
                 Assert.Equal("2", h.ds.sqlCommand("select count(*) from OBJpol")[0, 0]);
                 Assert.False(File.Exists(Path.Combine(h.dir, "GaldeNor.bak")));
             }

@@ -162,5 +162,28 @@ namespace GaldeNor.Tests
                 Assert.Equal(2, h.ds.getItemsInEvidence(3, 2));
             }
         }
+
+        [Fact]
+        public void AdvancedTabMaintainsTheDatabaseForTheAdmin()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                h.login("admin", FormHarness.sample);
+                h.click("llMainConfig");
+                TabControl tabs = h.get<TabControl>("tcConfig");
+                tabs.SelectedTab = h.get<TabPage>("tpAdvanced");
+                Assert.Same(h.get<TabPage>("tpAdvanced"), tabs.SelectedTab);
+                h.click("btnConfAdvancedAgree");
+                Assert.True(h.get<Button>("btnConfAdvancedShrink").Enabled);
+                h.click("btnConfAdvancedShrink");
+                h.click("btnConfAdvancedRepair");
+                Assert.Equal("9", h.ds.sqlCommand("select count(*) from SKz")[0, 0]);
+                h.click("btnConfAdvancedFullReset");
+                Assert.Equal("0", h.ds.sqlCommand("select count(*) from SKz")[0, 0]);
+                Assert.Equal("1", h.ds.sqlCommand("select count(*) from zkratky")[0, 0]);
+                h.click("btnConfAdvancedMasterReset");
+                Assert.Equal(new[,] { { "109", "0" } }, h.ds.sqlCommand("select verze, (select count(*) from zkratky) from skonfig"));
+            }
+        }
     }
 }
