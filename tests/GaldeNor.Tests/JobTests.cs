@@ -226,6 +226,11 @@ namespace GaldeNor.Tests
                 Assert.Equal(2, saved.defFormUh);
 
                 h.click("llMainConfig");
+                LinkLabel store = h.get<LinkLabel[]>("lblConfigStores")[0];
+                h.call("lblConfigStorePrice_Click", store, EventArgs.Empty);
+                Assert.Equal(0, store.Tag);
+                h.call("lblConfigStorePrice_Click", store, EventArgs.Empty);
+                Assert.Equal(System.Drawing.Color.DarkOrange, store.ForeColor);
                 tabs.SelectedTab = h.get<TabPage>("tpZkratky");
                 h.type("tbConfZkratkyZkratka", "dd");
                 h.type("tbConfZkratkyText", "dodat do");

@@ -75,6 +75,11 @@ namespace GaldeNor.Tests
                 h.call("btnsOBJdetAdd1_Click", new Button { Tag = 1 }, EventArgs.Empty);
                 Assert.Equal(new[] { 1d, 3d }, h.ds.obj[loaded].items.Take(2).Select(p => p.qty));
                 Assert.Equal(7, h.ds.obj[loaded].items.Count);
+                h.call("lblOBJdetNames_Click", new LinkLabel { Tag = 1 }, EventArgs.Empty);
+                h.type("tbSZinsertQty", "5");
+                h.type("tbSZinsertDiscount", "20");
+                h.click("btnSZinsertOK");
+                Assert.Equal(1200, h.ds.obj[loaded].items[1].price);
                 Assert.Equal(h.ds.obj[loaded].items.Sum(p => p.price), h.ds.obj[loaded].price);
             }
         }
