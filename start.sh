@@ -12,7 +12,7 @@ mkdir -p "$run"
 [ -f "$out/GaldeNor.xml" ] || printf '<?xml version="1.0"?>\n<Configuration>\n  <serverIP>127.0.0.1</serverIP>\n</Configuration>\n' > "$out/GaldeNor.xml"
 
 pids=()
-trap 'kill "${pids[@]}" 2>/dev/null; [ -f "$run/printer.out.pid" ] && stubs/printer/printer.sh stop "$run/printer.out"' EXIT
+trap 'kill "${pids[@]}" 2>/dev/null; [ -f "$run/printer.out.pid" ] && "$root/stubs/printer/printer.sh" stop "$run/printer.out"' EXIT
 mono stubs/server/bin/Debug/net48/GaldeNorServer.exe 3600 "$run/accounting.db" 2>>"$run/server.log" & pids+=($!)
 stubs/updates/publish.sh "$out" "$run/updates" >/dev/null
 python3 stubs/updates/serve.py "$run/updates" 8089 2>>"$run/updates.log" & pids+=($!)

@@ -16,7 +16,7 @@ version=$(sed -n 's/.*internal string version *= *"\([0-9.]*\)".*/\1/p' "$here/.
 [ -n "$version" ] || { echo "publish: no version in src/ClsConfiguration.cs" >&2; exit 1; }
 newer=$(echo "$version" | awk -F. -v OFS=. '{ $NF = $NF + 1; print }')
 
-dotnet build -nologo -v q "$here/update.csproj" >&2
+env -u http_proxy dotnet build -nologo -v q "$here/update.csproj" >&2
 mkdir -p "$dest"
 printf '*%s;Nová verze %s je připravena ke stažení' "$newer" "$newer" | iconv -f UTF-8 -t CP1250 > "$dest/version.txt"
 cp "$out/GaldeNor.exe" "$dest/GaldeNor.exe"

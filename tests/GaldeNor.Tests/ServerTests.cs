@@ -134,6 +134,7 @@ namespace GaldeNor.Tests
                 Assert.True(h.get<CheckBox>("cbAlternative").Visible);
                 h.call("tmrSend_Tick", null, EventArgs.Empty);
                 Assert.Equal("2", h.ds.sqlCommand("select stav from OBJ where id=" + sent)[0, 0]);
+                Assert.Empty(h.messages);
                 h.get<CheckBox>("cbAlternative").CheckState = CheckState.Checked;
                 h.call("tmrSend_Tick", null, EventArgs.Empty);
                 Assert.Equal("3", h.ds.sqlCommand("select stav from OBJ where id=" + sent)[0, 0]);
@@ -172,10 +173,13 @@ namespace GaldeNor.Tests
                 h.call("lblSKzList_Click", h.get<LinkLabel[]>("lblSZnames")[0], EventArgs.Empty);
                 h.click("btnSKzDetailUpdate");
                 Assert.Equal(System.Drawing.Color.Red, h.get<Button>("btnSKzDetailUpdate").BackColor);
+                queued(h, 2);
                 h.click("btnMainComm");
                 h.click("btnCommUpdateSlips");
                 h.click("btnCommUpdateFast");
-                Assert.Equal(new[] { "Synchronizace dokladů se nezdařila, zkontrolujte prosím připojení k serveru.", "Synchronizace se nezdařila, zkontrolujte prosím funkčnost připojení k serveru." }, h.messages);
+                h.click("btnCommSendSlips");
+                Assert.Equal("1/0", h.get<Label>("lbCommQueue").Text);
+                Assert.Equal(new[] { "Synchronizace dokladů se nezdařila, zkontrolujte prosím připojení k serveru.", "Synchronizace se nezdařila, zkontrolujte prosím funkčnost připojení k serveru.", "Synchronizace dokladů se nezdařila." }, h.messages);
             }
         }
     }
