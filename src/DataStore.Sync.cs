@@ -207,13 +207,13 @@ namespace GaldeNor
             string t = docTable(type);
             List<int> sent = new List<int>();
             Dictionary<int, OBJ> queue = readOrders(type, "stav=2 or stav=-2");
-            int i = 0, failed = 0;
+            int i = 0;
             foreach (OBJ o in queue.Values)
             {
                 frm.setSyncState(0, 0, queue.Count, i++, "Odesílání dokladů...");
                 if (o.state == -2)
                 {
-                    if (online("update " + t + " set DatStorn=getdate() where ID=@id", "@id", toInt(getValueByID(t, "ServerID", o.id, ""))) == null) { failed++; continue; }
+                    if (online("update " + t + " set DatStorn=getdate() where ID=@id", "@id", toInt(getValueByID(t, "ServerID", o.id, ""))) == null) continue;
                     sqlUpdate("update " + t + " set stav=-3 where id=@id", "@id", o.id);
                 }
                 else
@@ -224,21 +224,21 @@ namespace GaldeNor
                         "@cislo", type == 1 && conf.offlineInvoiceNumberSend && o.cislo != "" ? o.cislo : null, "@datum", o.datum, "@datdo", o.datDo, "@refad", o.refAD, "@firma", o.firma,
                         "@firma2", o.firma2, "@jmeno2", o.jmeno2, "@ulice2", o.ulice2, "@psc2", o.psc2, "@obec2", o.obec2, "@str", o.refSTR, "@cin", o.refCIN,
                         "@formuh", o.relFormUh, "@pozn", o.text, "@kc0", o.price, "@kc", o.priceVAT, "@user", myName());
-                    if (r == null || r.GetLength(0) == 0) { failed++; continue; }
+                    if (r == null || r.GetLength(0) == 0) continue;
                     int serverID = toInt(r[0, 0]);
                     bool ok = true;
                     foreach (OBJpol p in o.items)
                         ok &= online("insert into " + t + "pol (RefAg, RefSKz, IDS, Nazev, SText, MJ, Mnozstvi, Dodano, Cena, Sleva, DPH, Kc0, KcCelkem) values (@ref, @skz, @ids, @nazev, @stext, @mj, @qty, @dodano, @cena, @sleva, @dph, @kc0, @kc)",
                             "@ref", serverID, "@skz", p.SKzID, "@ids", p.ids, "@nazev", p.nazev, "@stext", p.stext, "@mj", p.mj, "@qty", p.qty, "@dodano", p.dodano,
                             "@cena", p.priceMJ, "@sleva", p.discount, "@dph", p.skzVAT, "@kc0", p.price, "@kc", p.priceVAT) != null;
-                    if (!ok) { failed++; continue; }
+                    if (!ok) continue;
                     sqlUpdate("update " + t + " set stav=3, ServerID=@server where id=@id", "@server", serverID, "@id", o.id);
                 }
                 sent.Add(o.id);
             }
-            if (failed == 0) return sent;
+            if (sent.Count == queue.Count) return sent;
             synchronizeNumbers(type, sent, 0, 0);
-            throw new System.IO.IOException("Neodeslané doklady: " + failed);
+            throw new System.IO.IOException("Neodeslané doklady: " + (queue.Count - sent.Count));
         }
 
         internal List<int> sendQueueOrders()
