@@ -29,8 +29,8 @@ namespace GaldeNor
                 res = req.GetResponse();
                 resStream = res.GetResponseStream();
                 
-                // FileMode.Create truncates an existing file, so a failed download also removes
-                // the previous copy.
+                // FileMode.Create truncates an existing file, so a download that fails from here on
+                // also removes the previous copy.
                 fs = File.Open(destination, FileMode.Create, FileAccess.Write, FileShare.None);
                 int bufferSize = 10 * 1024; //10 KB
                 byte[] buffer = new byte[bufferSize];
@@ -56,7 +56,7 @@ namespace GaldeNor
                 if (fs != null) fs.Close();
             }
 
-            if (!bSuccess)
+            if (!bSuccess && fs != null)
             {
                 if (File.Exists(destination))
                     File.Delete(destination);

@@ -59,9 +59,8 @@ namespace GaldeNor
             {
                 // The XML is looked for in the program's folder wherever it is installed.
                 string text = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-                FileStream fileStream = new FileStream(text + "\\GaldeNor.xml", FileMode.Open);
-                this.conf = (Configuration)xmlSerializer.Deserialize(fileStream);
-                fileStream.Close();
+                using (FileStream fileStream = new FileStream(text + "\\GaldeNor.xml", FileMode.Open))
+                    this.conf = (Configuration)xmlSerializer.Deserialize(fileStream);
             }
             catch
             {
@@ -69,9 +68,8 @@ namespace GaldeNor
                 {
                     // A second location at the root of the device filesystem. Windows CE has no
                     // drive letters, so a leading backslash means the root.
-                    FileStream fileStream2 = new FileStream("\\GaldeNor.xml", FileMode.Open);
-                    this.conf = (Configuration)xmlSerializer.Deserialize(fileStream2);
-                    fileStream2.Close();
+                    using (FileStream fileStream2 = new FileStream("\\GaldeNor.xml", FileMode.Open))
+                        this.conf = (Configuration)xmlSerializer.Deserialize(fileStream2);
                 }
                 catch
                 {

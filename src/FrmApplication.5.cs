@@ -153,6 +153,12 @@ namespace GaldeNor
 
         private void loadADFrom(int begin)
         {
+            //NakonfiguraceIndexu
+            if (begin > ds.adFiltered.Count - 8)
+                begin = ds.adFiltered.Count - 8;
+            if (begin < 0)
+                begin = 0;
+
             //Pohyb scrollbaru
             if (ds.adFiltered.Count > 8)
             {
@@ -167,11 +173,6 @@ namespace GaldeNor
                 tbarAD.Enabled = false;
             }
 
-            //NakonfiguraceIndexu
-            if (begin > ds.adFiltered.Count - 8)
-                begin = ds.adFiltered.Count - 8;
-            if (begin < 0)
-                begin = 0;
             int end = begin + 8;
             if (end > ds.adFiltered.Count)
                 end = ds.adFiltered.Count;
@@ -355,6 +356,12 @@ namespace GaldeNor
 
         private void loadOBJFrom(int begin)
         {
+            //NakonfiguraceIndexu
+            if (begin > ds.objFiltered.Count - 7)
+                begin = ds.objFiltered.Count - 7;
+            if (begin < 0)
+                begin = 0;
+
             //Pohyb scrollbaru
             if (ds.objFiltered.Count > 7)
             {
@@ -367,11 +374,6 @@ namespace GaldeNor
                 tbarOBJ.Enabled = false;
             }
 
-            //NakonfiguraceIndexu
-            if (begin > ds.objFiltered.Count - 7)
-                begin = ds.objFiltered.Count - 7;
-            if (begin < 0)
-                begin = 0;
             int end = begin + 7;
             if (end > ds.objFiltered.Count)
                 end = ds.objFiltered.Count;

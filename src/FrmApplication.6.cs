@@ -311,7 +311,7 @@ namespace GaldeNor
             lbADdetCeny.Text = addetail[0, 10];
             lbADdetSplatnost.Text = addetail[0, 11];
             // Trim removes the ", " joint left when telephone or GSM is empty.
-            lbADdetTel.Text = addetail[0, 12].Trim(new char[] { ',' });
+            lbADdetTel.Text = addetail[0, 12].Trim(new char[] { ',', ' ' });
             lbADdetEmail.Text = addetail[0, 13];
             lbADdetID.Text = addetail[0, 14];
             tbADdetailPoznamka.Text = addetail[0, 15];

@@ -204,7 +204,7 @@ namespace GaldeNor
             {
                 manageOBJdetItem(-1);
             }
-            if (e.KeyChar == '\r')
+            if (e.KeyChar == '\r' && OBJdetCursor > -1)
             {
                 // The label array holds only the visible window, so the cursor is made relative to
                 // its first row.

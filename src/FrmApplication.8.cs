@@ -28,7 +28,7 @@ namespace GaldeNor
                 // Enter, selection change and lost focus all write back the same way: the Tag
                 // takes the id matched by name, then the detail is refilled from the Tags and the
                 // combo is hidden again.
-                lbOBJdetFormUh.Tag=ds.getIDfromDict(ds.sFormUh, cbOBJdetFormUh.SelectedItem.ToString());
+                if (cbOBJdetFormUh.SelectedItem != null) lbOBJdetFormUh.Tag=ds.getIDfromDict(ds.sFormUh, cbOBJdetFormUh.SelectedItem.ToString());
                 fillOrderDetailFromTags();
                 cbOBJdetFormUh.Visible = false;
                 return;
@@ -57,9 +57,8 @@ namespace GaldeNor
 
         private void cbOBJdetFormUh_LostFocus(object sender, EventArgs e)
         {
-            // Reads SelectedItem with no null check, so focus leaving the combo with nothing
-            // selected throws here.
-            lbOBJdetFormUh.Tag = ds.getIDfromDict(ds.sFormUh, cbOBJdetFormUh.SelectedItem.ToString());
+            // With nothing selected the saved payment form stays.
+            if (cbOBJdetFormUh.SelectedItem != null) lbOBJdetFormUh.Tag = ds.getIDfromDict(ds.sFormUh, cbOBJdetFormUh.SelectedItem.ToString());
             fillOrderDetailFromTags();
             cbOBJdetFormUh.Visible = false;
         }
@@ -321,10 +320,10 @@ namespace GaldeNor
             ds.obj[loadedOrder].ulice2 = (String)tbOBJmiscUlice.Tag;
             ds.obj[loadedOrder].psc2 = (String)tbOBJmiscPSC.Tag;
             ds.obj[loadedOrder].obec2 = (String)tbOBJmiscObec.Tag;
-            // Activity and centre are stored as ids looked up by the displayed name; both combos
-            // must have a selection.
-            ds.obj[loadedOrder].refCIN = ds.getIDfromDict(ds.sCIN, cbOBJmiscCinnost.SelectedItem.ToString());
-            ds.obj[loadedOrder].refSTR = ds.getIDfromDict(ds.sSTR, cbOBJmiscStredisko.SelectedItem.ToString());
+            // Activity and centre are stored as ids looked up by the displayed name; a combo with
+            // nothing selected keeps the stored id.
+            if (cbOBJmiscCinnost.SelectedItem != null) ds.obj[loadedOrder].refCIN = ds.getIDfromDict(ds.sCIN, cbOBJmiscCinnost.SelectedItem.ToString());
+            if (cbOBJmiscStredisko.SelectedItem != null) ds.obj[loadedOrder].refSTR = ds.getIDfromDict(ds.sSTR, cbOBJmiscStredisko.SelectedItem.ToString());
             ds.obj[loadedOrder].relFormUh = Convert.ToInt32(lbOBJdetFormUh.Tag);
             ds.obj[loadedOrder].state = state;
             // The id is forced to the dictionary key so the stored record and its key stay in

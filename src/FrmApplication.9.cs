@@ -627,7 +627,10 @@ namespace GaldeNor {
                 lbCommQueue.Text = tmpObj[0, 0] + "/" + tmpFa[0, 0];
 
             }
-            catch { }
+            catch (Exception err) {
+                MessageBox.Show(err.Message);
+                setSyncState(0, 0, 0, 0, "");
+            }
         }
 
         #endregion

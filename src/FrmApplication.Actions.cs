@@ -525,7 +525,7 @@ namespace GaldeNor
 
         private void fillOrderDetailFromTags() {
             lbOBJdetDatDo.Text = ((DateTime)lbOBJdetDatDo.Tag).ToString("d.M.yyyy");
-            lbOBJdetFormUh.Text = ds.sFormUh[(int)lbOBJdetFormUh.Tag];
+            lbOBJdetFormUh.Text = ds.sFormUh.ContainsKey((int)lbOBJdetFormUh.Tag) ? ds.sFormUh[(int)lbOBJdetFormUh.Tag] : "";
             lbOBJdetDatum.Text = ((DateTime)lbOBJdetDatum.Tag).ToString("d.M.yyyy");
             tbOBJmiscFirma.Text = tbOBJmiscFirma.Tag.ToString();
             tbOBJmiscJmeno.Text = tbOBJmiscJmeno.Tag.ToString();

@@ -376,7 +376,8 @@ namespace GaldeNor {
 		private void tbOBJmiscText_TextChanged(object sender, EventArgs e) {
 				foreach (KeyValuePair<string, string> p in ds.zkratky) {
 					if (tbOBJmiscText.Text.EndsWith(" " + p.Key + " ") || tbOBJmiscText.Text.StartsWith(p.Key + " ")) {
-						tbOBJmiscText.Text = tbOBJmiscText.Text.Replace(p.Key + " ", p.Value + " ");
+						int at = tbOBJmiscText.Text.EndsWith(" " + p.Key + " ") ? tbOBJmiscText.Text.Length - p.Key.Length - 1 : 0;
+						tbOBJmiscText.Text = tbOBJmiscText.Text.Remove(at, p.Key.Length).Insert(at, p.Value);
 						tbOBJmiscText.SelectionStart = tbOBJmiscText.Text.Length;
 					}
 				}
@@ -385,7 +386,8 @@ namespace GaldeNor {
 		private void tbSZinsertNote_TextChanged(object sender, EventArgs e) {
 				foreach (KeyValuePair<string, string> p in ds.zkratky) {
 					if (tbSZinsertNote.Text.EndsWith(" " + p.Key + " ") || tbSZinsertNote.Text.StartsWith(p.Key + " ")) {
-						tbSZinsertNote.Text = tbSZinsertNote.Text.Replace(p.Key + " ", p.Value + " ");
+						int at = tbSZinsertNote.Text.EndsWith(" " + p.Key + " ") ? tbSZinsertNote.Text.Length - p.Key.Length - 1 : 0;
+						tbSZinsertNote.Text = tbSZinsertNote.Text.Remove(at, p.Key.Length).Insert(at, p.Value);
 						tbSZinsertNote.SelectionStart = tbSZinsertNote.Text.Length;
 					}
 				}
@@ -394,7 +396,7 @@ namespace GaldeNor {
 		private void btnADdetEvidence_Click(object sender, EventArgs e) {
 
 			try {
-				if (ds.obj[loadedOrder].items.Count > 0) {
+				if (ds.obj[loadedOrder].items.Count > 0 && (ds.obj[loadedOrder].state == 0 || ds.obj[loadedOrder].state == 1)) {
 					saveOrderFromDetail(1);
 					lbOBJdetFirma.Tag = -1;
 				}
@@ -406,6 +408,9 @@ namespace GaldeNor {
 				pnlOBJdetail.BringToFront();
 			}
 			catch {
+				waiting(false);
+				btnADdetEvidence.Enabled = true;
+				MessageBox.Show("Načtení evidence se nezdařilo.");
 			}
 		}
 

@@ -43,10 +43,11 @@ namespace GaldeNor
 
         internal string getResponse(string command)
         {
+            Socket soc = null;
             try
             {
                 int length = 0;
-                Socket soc = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                soc = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 soc.Blocking = true;
                 if (useAlternative)
                     soc.Connect(new IPEndPoint(IPAddress.Parse(conf.serverIP2), conf.serverPort));
@@ -65,13 +66,13 @@ namespace GaldeNor
                         
                 int cnt = 0;
                 int lcnt = 0;
-                // Polls until the first read returns at least 3 bytes, giving up after 5 empty
-                // reads.
+                // Polls until at least 3 bytes have arrived, giving up after 5 empty reads.
                 while ((cnt < 3) && (lcnt < 5))
                 {
                     System.Threading.Thread.Sleep(100);
-                    cnt = soc.Receive(abyte);
-                    if (cnt == 0) lcnt++;
+                    int cntu = soc.Receive(abyte, cnt, abyte.Length - cnt, SocketFlags.None);
+                    cnt += cntu;
+                    if (cntu == 0) lcnt++;
                 }
 
                 if (lcnt >= 5) return "Err";
@@ -113,6 +114,10 @@ namespace GaldeNor
             catch (System.Exception)
             {
                 return "Err";
+            }
+            finally
+            {
+                if (soc != null) soc.Close();
             }
         }
     }

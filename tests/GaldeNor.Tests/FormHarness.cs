@@ -131,7 +131,7 @@ namespace GaldeNor.Tests
             }
             string[] firms = { "Alfa s.r.o.", "Beta a.s.", "Čedok Žďár", "Delta", "Epsilon", "Fí", "Gama", "Horák", "Ivan", "Jiskra" };
             for (int i = 1; i <= firms.Length; i++)
-                h.sql("insert into AD (ID, ICO, DIC, Firma, Jmeno, Ulice, PSC, Obec, Firma2, Jmeno2, Ulice2, PSC2, Obec2, CenyIDS, splatnost, Telefon, GSM, Email, pozn, RelFormUh, Sleva) values (" + i + ", '1234567" + i + "', 'CZ1234567" + i + "', '" + firms[i - 1] + "', 'Jan Novák', 'Hlavní " + i + "', '60200', 'Brno', 'Sklad " + i + "', 'Petr', 'Dvorní 5', '61200', 'Brno', " + (i == 2 ? 2 : 0) + ", 30, '541000000', '602000000', 'a@b.cz', 'poznámka " + i + "', 2, " + (i == 3 ? 10 : 0) + ")");
+                h.sql("insert into AD (ID, ICO, DIC, Firma, Jmeno, Ulice, PSC, Obec, Firma2, Jmeno2, Ulice2, PSC2, Obec2, CenyIDS, splatnost, Telefon, GSM, Email, pozn, RelFormUh, Sleva) values (" + i + ", '1234567" + i + "', 'CZ1234567" + i + "', '" + firms[i - 1] + "', 'Jan Novák', 'Hlavní " + i + "', '60200', 'Brno', 'Sklad " + i + "', 'Petr', 'Dvorní 5', '61200', 'Brno', " + (i == 2 ? 2 : 0) + ", 30, '541000000', '602000000', 'a@b.cz', 'poznámka " + i + "', " + (i == 3 ? 5 : 2) + ", " + (i == 3 ? 10 : 0) + ")");
         }
 
         internal static void Pump(int ms)

@@ -148,12 +148,14 @@ namespace GaldeNor.Tests
             {
                 h.click("btnOrder");
                 h.click("btnOBJnew");
+                h.call("tbOBJdetPseudoInput_KeyPress", h.get<object>("tbOBJdetPseudoInput"), new KeyPressEventArgs('\r'));
                 Assert.Equal(DateTime.Today.AddDays(14).ToString("d.M.yyyy"), h.get<LinkLabel>("lbOBJdetDatDo").Text);
                 h.click("btnObjDetFirma");
                 h.type("tbAD", "cedok");
                 h.key("tbAD", Keys.Enter);
                 Assert.Equal("Čedok Žďár", h.get<LinkLabel>("lbOBJdetFirma").Text);
                 Assert.Equal("Dvorní 5, 61200 Brno", h.get<Label>("lbOBJdetDodaci").Text);
+                Assert.Equal("", h.get<LinkLabel>("lbOBJdetFormUh").Text);   // Čedok's payment form 5 is not in the code list
 
                 h.click("btnOBJdetAddNew");
                 h.call("lblSKzList_Click", h.get<LinkLabel[]>("lblSZnames")[0], EventArgs.Empty);
@@ -169,12 +171,13 @@ namespace GaldeNor.Tests
 
                 h.click("btnOBJdetMisc");
                 h.type("tbOBJmiscText", "dd ");
+                h.type("tbOBJmiscText", "dodat do add dd ");
                 h.click("btnOBJmiscOK");
                 h.click("btnOBJdetOK");
                 answer(h, DialogResult.Yes);
                 answer(h, DialogResult.Yes);
                 string[,] saved = h.ds.sqlCommand("select stav, Firma, price, pozn from OBJ");
-                Assert.Equal(new[,] { { "2", "Čedok Žďár", 450.ToString(), "dodat do " } }, saved);
+                Assert.Equal(new[,] { { "2", "Čedok Žďár", 450.ToString(), "dodat do add dodat do " } }, saved);
                 Assert.Equal("2", h.ds.sqlCommand("select count(*) from OBJpol")[0, 0]);
                 Assert.False(File.Exists(Path.Combine(h.dir, "GaldeNor.bak")));
             }

@@ -157,14 +157,29 @@ namespace GaldeNor.Tests
             using (FormHarness h = JobTests.started())
             {
                 order(h, 3);
+                open(h, "rbOBJaktual");
+                h.click("btnOBJdetOK");
+                JobTests.answer(h, DialogResult.Retry);
+                JobTests.answer(h, DialogResult.Retry);
                 h.click("btnAddressBook");
                 h.type("tbAD", "cedok");
                 h.key("tbAD", Keys.Enter);
                 Assert.Equal("7", h.get<Label>("lbADdetPolozek").Text);
                 h.click("btnADdetEvidence");
                 Assert.Equal("evidence", h.get<Label>("lbOBJdetState").Text);
+                Assert.Equal("3", h.ds.sqlCommand("select stav from OBJ")[0, 0]);
                 Assert.Equal(7, h.ds.obj[3].items.Count);
                 Assert.Equal(2, h.ds.getItemsInEvidence(3, 2));
+
+                // an order that came after the evidence list was loaded is not in it
+                order(h, 3, "Beta a.s.", 2);
+                h.click("btnAddressBook");
+                h.type("tbAD", "beta");
+                h.key("tbAD", Keys.Enter);
+                h.click("btnADdetEvidence");
+                Assert.Equal(new[] { "Načtení evidence se nezdařilo." }, h.messages);
+                Assert.False(h.get<Form>("frmWait").Visible);
+                Assert.True(h.get<Button>("btnADdetEvidence").Enabled);
             }
         }
 

@@ -78,6 +78,21 @@ namespace GaldeNor.Tests
                 Assert.Equal(new[] { "*", "HL", "PRODEJNA", "VELKO" }, h.ds.sSklad.Values);
                 Assert.Contains("Hotově", h.ds.sFormUh.Values);
                 Assert.Equal(new[] { "VNC", "Posl.", "Prodej", "Velkoobchod", "Akce" }, h.get<LinkLabel[]>("lblConfigPrices").Select(l => l.Text));
+
+                // the payment forms fetched now are not yet in the order's combo: nothing is selected in it
+                h.click("btnOrder");
+                h.click("btnOBJnew");
+                ComboBox formUh = h.get<ComboBox>("cbOBJdetFormUh");
+                h.click("lbOBJdetFormUh");
+                h.call("cbOBJdetFormUh_KeyPress", formUh, new KeyPressEventArgs('\r'));
+                Assert.False(formUh.Visible);
+                h.click("lbOBJdetFormUh");
+                h.call("cbOBJdetFormUh_LostFocus", formUh, EventArgs.Empty);
+                Assert.False(formUh.Visible);
+                Assert.Equal("Hotově", h.get<LinkLabel>("lbOBJdetFormUh").Text);
+                h.click("btnOBJdetOK");
+                JobTests.answer(h, DialogResult.No);
+                Assert.Equal(new[,] { { "1", "1" } }, h.ds.sqlCommand("select stav, RelFormUh from OBJ"));
             }
         }
 

@@ -43,8 +43,14 @@ namespace GaldeNor.Tests
                     Assert.Equal(File.ReadAllBytes(Path.Combine(served, "GaldeNor.exe")), File.ReadAllBytes(neu));
                     Assert.Equal(File.ReadAllBytes(Path.Combine(served, "update.exe")), File.ReadAllBytes(updater));
 
+                    h.click("btnAboutClose");
+                    h.click("llAbout");
+                    h.click("btnCheckUpdate");
                     server.Kill();
                     server.WaitForExit();
+                    h.click("btnAboutUpdate");
+                    Assert.StartsWith("Stažení aktualizace se nezdařilo", h.get<Label>("lbAboutMessage").Text);
+                    Assert.Equal(File.ReadAllBytes(Path.Combine(served, "GaldeNor.exe")), File.ReadAllBytes(neu));
                     h.click("btnAboutClose");
                     h.click("llAbout");
                     h.click("btnCheckUpdate");
