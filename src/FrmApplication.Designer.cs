@@ -952,11 +952,11 @@ namespace GaldeNor
             this.btnOBJclose.Location = new System.Drawing.Point(5, 6);
             this.btnOBJclose.Name = "btnOBJclose";
             this.btnOBJclose.Size = new System.Drawing.Size(47, 24);
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
+            this.InitializeOrdersAndMain();
+            this.InitializeDetailsAndSync();
+            this.InitializeConfig();
+            this.InitializeConfigService();
+            this.InitializeAddressDetail();
         }
 
         #endregion

@@ -6,10 +6,7 @@ namespace GaldeNor
 {
     public partial class FrmApplication : Form
     {
-        /// <summary>
-        /// Builds the settings panel; its tab pages appear in the order they are added to tcConfig.
-        /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeConfig()
         {
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(100, 20);

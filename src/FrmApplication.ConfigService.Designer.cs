@@ -1,5 +1,3 @@
-#pragma warning disable CS0109 // Type of member does not hide an accessible member; new keyword is not required
-
 namespace GaldeNor
 {
   using System;
@@ -7,7 +5,7 @@ namespace GaldeNor
 
   public partial class FrmApplication : Form
   {
-    private void InitializeComponentPart5()
+    private void InitializeConfigService()
     {
       this.tpConfigComm.Controls.Add(this.tbConfCommPathDB);
       this.tpConfigComm.Controls.Add(this.label58);

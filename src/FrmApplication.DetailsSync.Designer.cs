@@ -7,7 +7,7 @@ namespace GaldeNor
 {
     public partial class FrmApplication : Form
     {
-        private void InitializeComponentPart3()
+        private void InitializeDetailsAndSync()
         {
             this.pnlSKzDetail.Controls.Add(this.lbSKzDetailEAN);
             this.pnlSKzDetail.Controls.Add(this.lbSKzDetailIDS);

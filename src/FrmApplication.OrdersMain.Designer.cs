@@ -10,10 +10,7 @@ namespace GaldeNor
 {
     public partial class FrmApplication : Form
     {
-        /// <summary>
-        /// Checks rbOBJodlozene before attaching its handler, so no CheckedChanged fires here.
-        /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeOrdersAndMain()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmApplication));
             this.btnOBJclose.Click += new System.EventHandler(this.btnOBJclose_Click);

@@ -2,7 +2,7 @@ namespace GaldeNor
 {
     public partial class FrmApplication : System.Windows.Forms.Form
     {
-        private void InitializeComponentPart6()
+        private void InitializeAddressDetail()
         {
             this.lbADdetDodFirma.Location = new System.Drawing.Point(214, 20);
             this.lbADdetDodFirma.Name = "lbADdetDodFirma";
