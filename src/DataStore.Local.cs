@@ -14,7 +14,7 @@ namespace GaldeNor
     {
         private Configuration conf;
         private FrmApplication frm;
-        private ODBCinterface db;
+        private SqlCeInterface db;
         private phCommSync comm;
 
         internal Dictionary<int, SKzInfo> skz = new Dictionary<int, SKzInfo>();
@@ -38,7 +38,7 @@ namespace GaldeNor
         {
             this.conf = conf;
             this.frm = frm;
-            db = new ODBCinterface(conf.dbPath);
+            db = new SqlCeInterface(conf.dbPath);
             comm = new phCommSync(conf);
             obj[-1] = newOrder(0);
         }
@@ -83,7 +83,7 @@ namespace GaldeNor
             return 0;
         }
 
-        private static double num(string text)
+        private static double toDouble(string text)
         {
             double value;
             return double.TryParse(text, out value) ? value : 0;
@@ -91,7 +91,7 @@ namespace GaldeNor
 
         private static int toInt(string text)
         {
-            return (int)num(text);
+            return (int)toDouble(text);
         }
 
         private static object dbValue(string text)
@@ -131,7 +131,7 @@ namespace GaldeNor
             int rows = r.GetLength(0);
             for (int i = 0; i < rows; i++)
             {
-                SKzInfo s = new SKzInfo { id = toInt(r[i, 0]), ids = r[i, 1], ean = r[i, 2], name = r[i, 3], text = r[i, 4], store = r[i, 5], mj = r[i, 6], mj3koef = r[i, 7], stav = r[i, 8], VAT = toInt(r[i, 9]), vetev1 = r[i, 10], vetev2 = r[i, 11], zalozka = r[i, 12], basePrice = num(r[i, 13]) };
+                SKzInfo s = new SKzInfo { id = toInt(r[i, 0]), ids = r[i, 1], ean = r[i, 2], name = r[i, 3], text = r[i, 4], store = r[i, 5], mj = r[i, 6], mj3koef = r[i, 7], stav = r[i, 8], VAT = toInt(r[i, 9]), vetev1 = r[i, 10], vetev2 = r[i, 11], zalozka = r[i, 12], basePrice = toDouble(r[i, 13]) };
                 s.clear = RemoveDiacritics(s.ids + " " + s.name);
                 skz[s.id] = s;
                 if (i % 50 == 0) frm.setLoadState(total, step, rows, i, "Načítání skladových karet...");
@@ -257,11 +257,11 @@ namespace GaldeNor
             string[,] c = sqlCommand("select CenyIDS, Sleva from AD where ID=@ad", "@ad", customer);
             int level = c.GetLength(0) > 0 && toInt(c[0, 0]) != 0 ? toInt(c[0, 0]) : conf.defPrice;
             string[,] r = sqlCommand("select Price from SKzCn where SKzID=@skz and PriceID=@price", "@skz", skzID, "@price", level);
-            if (r.GetLength(0) > 0) p.unitPrice = num(r[0, 0]);
+            if (r.GetLength(0) > 0) p.unitPrice = toDouble(r[0, 0]);
             if (conf.useDiscount && c.GetLength(0) > 0)
             {
                 string[,] d = sqlCommand("select Sleva from ADcn where RefAD=@ad and RefSKz=@skz", "@ad", customer, "@skz", skzID);
-                p.discount = num(d.GetLength(0) > 0 ? d[0, 0] : c[0, 1]);
+                p.discount = toDouble(d.GetLength(0) > 0 ? d[0, 0] : c[0, 1]);
             }
             return p;
         }
@@ -269,7 +269,7 @@ namespace GaldeNor
         internal double getItemsInEvidence(int customer, int skzID)
         {
             string[,] r = sqlCommand("select sum(objpol.mnozstvi-objpol.dodano) from obj, objpol where obj.id=objpol.refag and obj.stav=3 and obj.refad=@ad and objpol.refskz=@skz and dodano<mnozstvi", "@ad", customer, "@skz", skzID);
-            return r.GetLength(0) > 0 ? num(r[0, 0]) : 0;
+            return r.GetLength(0) > 0 ? toDouble(r[0, 0]) : 0;
         }
 
         #endregion

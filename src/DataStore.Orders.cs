@@ -40,7 +40,7 @@ namespace GaldeNor
                 OBJ o = new OBJ
                 {
                     id = toInt(r[i, 0]), TypDokladu = type, cislo = r[i, 1], state = toInt(r[i, 2]),
-                    datum = date(r[i, 3]), datDo = date(r[i, 4]), refAD = toInt(r[i, 5]),
+                    datum = toDate(r[i, 3]), datDo = toDate(r[i, 4]), refAD = toInt(r[i, 5]),
                     firma = r[i, 6], adresa = r[i, 7], firma2 = r[i, 8], jmeno2 = r[i, 9], ulice2 = r[i, 10],
                     psc2 = r[i, 11], obec2 = r[i, 12], refSTR = toInt(r[i, 13]), refCIN = toInt(r[i, 14]),
                     relFormUh = sFormUh.ContainsKey(toInt(r[i, 15])) ? toInt(r[i, 15]) : 0, text = r[i, 16]
@@ -54,7 +54,7 @@ namespace GaldeNor
                 d[toInt(r[i, 0])].items.Add(new OBJpol
                 {
                     id = toInt(r[i, 1]), SKzID = toInt(r[i, 2]), ids = r[i, 3], nazev = r[i, 4], stext = r[i, 5], mj = r[i, 6],
-                    qty = num(r[i, 7]), dodano = num(r[i, 8]), priceMJ = num(r[i, 9]), discount = num(r[i, 10]), skzVAT = toInt(r[i, 11])
+                    qty = toDouble(r[i, 7]), dodano = toDouble(r[i, 8]), priceMJ = toDouble(r[i, 9]), discount = toDouble(r[i, 10]), skzVAT = toInt(r[i, 11])
                 });
             foreach (OBJ o in d.Values) recalculate(o);
             return d;
@@ -82,7 +82,7 @@ namespace GaldeNor
                 d[customer].items.Add(new OBJpol
                 {
                     id = -1, SKzID = toInt(r[i, 3]), ids = r[i, 4], nazev = r[i, 5], stext = r[i, 6], mj = r[i, 7],
-                    qty = num(r[i, 8]), priceMJ = num(r[i, 9]), discount = num(r[i, 10]), skzVAT = toInt(r[i, 11])
+                    qty = toDouble(r[i, 8]), priceMJ = toDouble(r[i, 9]), discount = toDouble(r[i, 10]), skzVAT = toInt(r[i, 11])
                 });
             }
             foreach (OBJ o in d.Values) recalculate(o);
@@ -108,7 +108,7 @@ namespace GaldeNor
                 }
         }
 
-        private static DateTime date(string text)
+        private static DateTime toDate(string text)
         {
             DateTime value;
             return DateTime.TryParse(text, out value) ? value : DateTime.Now;

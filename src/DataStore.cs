@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace GaldeNor
 {
     /// <summary>
-    /// Data vrstva: lokální databáze (ODBCinterface), seznamy pro obrazovky a komunikace se
+    /// Data vrstva: lokální databáze (SqlCeInterface), seznamy pro obrazovky a komunikace se
     /// serverem (phCommSync).
     /// </summary>
     public partial class DataStore

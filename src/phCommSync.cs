@@ -56,50 +56,50 @@ namespace GaldeNor
 
                 // Requests go out as "$" followed by the Base64 text from Compress.
                 command = "$" + conf.Compress(command);
-                byte[] ba = System.Text.Encoding.Default.GetBytes(command);
-                soc.Send(ba);
+                byte[] request = System.Text.Encoding.Default.GetBytes(command);
+                soc.Send(request);
 
                 
                 string response = "";
-                byte[] abyte = new byte[32768];
+                byte[] buffer = new byte[32768];
 
                         
                 int cnt = 0;
-                int lcnt = 0;
+                int emptyReads = 0;
                 // Polls until at least 3 bytes have arrived, giving up after 5 empty reads.
-                while ((cnt < 3) && (lcnt < 5))
+                while ((cnt < 3) && (emptyReads < 5))
                 {
                     System.Threading.Thread.Sleep(100);
-                    int cntu = soc.Receive(abyte, cnt, abyte.Length - cnt, SocketFlags.None);
+                    int cntu = soc.Receive(buffer, cnt, buffer.Length - cnt, SocketFlags.None);
                     cnt += cntu;
-                    if (cntu == 0) lcnt++;
+                    if (cntu == 0) emptyReads++;
                 }
 
-                if (lcnt >= 5) return "Err";
+                if (emptyReads >= 5) return "Err";
 
-                response += System.Text.Encoding.GetEncoding(1250).GetString(abyte, 0, cnt);
+                response += System.Text.Encoding.GetEncoding(1250).GetString(buffer, 0, cnt);
 
                 // The reply starts with a decimal length and a "|", e.g. "120|..." means 120 bytes
                 // follow the prefix.
-                string num = response.Substring(0, response.IndexOf('|') + 1);
+                string prefix = response.Substring(0, response.IndexOf('|') + 1);
 
                 // The target total includes the prefix length, so the loop below compares it with
                 // all bytes received so far.
-                length = int.Parse(num.TrimEnd('|')) + num.Length;
-                response = response.Substring(num.Length);
+                length = int.Parse(prefix.TrimEnd('|')) + prefix.Length;
+                response = response.Substring(prefix.Length);
 
-                lcnt = 0;
-                while ((cnt < length) && (lcnt < 10))
+                emptyReads = 0;
+                while ((cnt < length) && (emptyReads < 10))
                 {
                     System.Threading.Thread.Sleep(100);
-                    abyte = new byte[32768];
-                    int cntu = soc.Receive(abyte);
-                    response += System.Text.Encoding.GetEncoding(1250).GetString(abyte, 0, cntu);
+                    buffer = new byte[32768];
+                    int cntu = soc.Receive(buffer);
+                    response += System.Text.Encoding.GetEncoding(1250).GetString(buffer, 0, cntu);
                     cnt += cntu;
-                    if (cntu == 0) lcnt++;
+                    if (cntu == 0) emptyReads++;
                 }
 
-                if (lcnt == 10) { MessageBox.Show("Chyba spojení");  return "Err"; }
+                if (emptyReads == 10) { MessageBox.Show("Chyba spojení");  return "Err"; }
 
                 string decompressed = conf.Decompress(response);
                 // The first two characters of the decompressed reply are dropped before it is

@@ -29,8 +29,7 @@ namespace GaldeNor.Properties
                 {
                     // The base name must match the embedded resource name in this assembly, or
                     // every lookup fails.
-                    ResourceManager temp = new ResourceManager("GaldeNor.Properties.Resources", typeof(Resources).Assembly);
-                    _resMgr = temp;
+                    _resMgr = new ResourceManager("GaldeNor.Properties.Resources", typeof(Resources).Assembly);
                 }
                 return _resMgr;
             }

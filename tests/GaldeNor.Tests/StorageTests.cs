@@ -7,11 +7,11 @@ namespace GaldeNor.Tests
     public class StorageTests : IDisposable
     {
         private readonly string file = Path.Combine(Path.GetTempPath(), "galdenor-" + Guid.NewGuid() + ".sdf");
-        private readonly ODBCinterface db;
+        private readonly SqlCeInterface db;
 
         public StorageTests()
         {
-            db = new ODBCinterface(file);
+            db = new SqlCeInterface(file);
             db.updSQL("create table skonfig (verze int, lastFull datetime, lastFast datetime, lastSend datetime)");
             db.updSQL("create table t (id int, name nvarchar(20), price float)");
             db.updSQL("insert into t values (1, 'Šroub', 12.5)");

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.Odbc;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlServerCe;
@@ -13,7 +12,7 @@ namespace GaldeNor
      Třída zajišťující komunikaci s databází
      */
     //*******************************************
-      public class ODBCinterface
+      public class SqlCeInterface
     {
       internal SqlCeConnection oleCon;
       internal SqlCeCommand oleComm;
@@ -26,7 +25,7 @@ namespace GaldeNor
       /// Opens the database file in shared read mode. On failure it only shows a message, so the
       /// object may exist with a closed connection.
       /// </summary>
-      public ODBCinterface(string dataFile)
+      public SqlCeInterface(string dataFile)
       {
           try
           {
@@ -75,43 +74,41 @@ namespace GaldeNor
           try
           {
               oleDR = oleComm.ExecuteReader();
-              List<string[]> zp = new List<string[]>();
-              int prch = 0;
-              
-              prch = oleDR.FieldCount;
-              Object chp = "";
-              string[] mp;
+              List<string[]> rows = new List<string[]>();
+              int fieldCount = oleDR.FieldCount;
+              Object value = "";
+              string[] row;
               while (oleDR.Read())
               {
-                  mp = new string[prch];
-                  for (int i = 0; i < prch; i++)
+                  row = new string[fieldCount];
+                  for (int i = 0; i < fieldCount; i++)
                   {
-                      chp = oleDR.GetValue(i);
-                      if (chp != DBNull.Value)
+                      value = oleDR.GetValue(i);
+                      if (value != DBNull.Value)
                       {
-                          mp[i] = chp.ToString();
+                          row[i] = value.ToString();
                       }
                       else
                       {
-                          mp[i] = "";
+                          row[i] = "";
                       }
                   }
-                  zp.Add(mp);
+                  rows.Add(row);
               }
               oleDR.Close();
 
               // Copied into a rectangular array only after reading, because the row count is
               // unknown until the reader ends; zero rows give a 0-by-FieldCount array.
-              string[,] fff = new string[zp.Count, prch];
-              for (int i = 0; i < zp.Count; i++)
+              string[,] table = new string[rows.Count, fieldCount];
+              for (int i = 0; i < rows.Count; i++)
               {
-                  for (int j = 0; j < prch; j++)
+                  for (int j = 0; j < fieldCount; j++)
                   {
-                      fff[i, j] = zp[i][j];
+                      table[i, j] = rows[i][j];
                   }
               }
               SelectLocked = false;
-              return fff;
+              return table;
           }
           catch (Exception ecc)
           {
@@ -127,8 +124,7 @@ namespace GaldeNor
       {
           oleComm.CommandText = command;
           oleComm.Prepare();
-          int update = oleComm.ExecuteNonQuery();
-          return update;
+          return oleComm.ExecuteNonQuery();
       }
 
 
@@ -151,8 +147,7 @@ namespace GaldeNor
           oleComm.CommandText = command;
           try
           {
-              int update = oleComm.ExecuteNonQuery();
-              return update;
+              return oleComm.ExecuteNonQuery();
           }
           catch (Exception e)
           {
