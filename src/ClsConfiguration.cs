@@ -206,7 +206,6 @@ namespace GaldeNor
             }
 
             ms.Position = 0;
-            MemoryStream outStream = new MemoryStream();
 
             byte[] compressed = new byte[ms.Length];
             ms.Read(compressed, 0, compressed.Length);
@@ -363,9 +362,8 @@ namespace GaldeNor
                 // The pauses after opening and between chunks give the printer time to take the
                 // data.
                 Thread.Sleep(1000);
-                byte[] b = { 27, 77, 1 };
                 sp.Write(pCz());
-                sp.Write(Encoding.ASCII.GetString(b, 0, 3));
+                sp.Write(pSmall());
                 List<string> chunks = new List<string>();
                 // Text is sent in 200-character chunks, e.g. 450 characters go as 200, 200 and 50.
                 while (data.Length > 200)

@@ -33,7 +33,7 @@ namespace GaldeNor
                     llSZzalozka.Visible = conf.altTreeMode!=0;
                     cbSZsklad.Visible = cbSZzalozky.Visible = tvSKz.Visible = btnSZFilterTree.Visible = false;
                     llSZsklad.Visible = llSZcleneni.Visible = true;
-                    SendMessage(cbSZzalozky.Handle, CB_SHOWDROPDOWN, 0, 0);
+                    SendMessage(cbSZzalozky.Handle, CB_SHOWDROPDOWN, FALSE, 0);
                 }
                 e.Handled = true;
             } else {
@@ -159,13 +159,13 @@ namespace GaldeNor
                 cbSZzalozky.Visible = btnSZFilterTree.Visible = true;
                 cbSZsklad.Visible = tvSKz.Visible = false;
                 llSZzalozka.Visible = false;
-                SendMessage(cbSZzalozky.Handle, CB_SHOWDROPDOWN, 1, 0);  
+                SendMessage(cbSZzalozky.Handle, CB_SHOWDROPDOWN, TRUE, 0);  
                 cbSZzalozky.SelectedIndex = 0;
                 tbIDS.Focus();
             }
             if (e.KeyCode.ToString().Equals("S") && e.Control) {
                 cbSZsklad.Visible = btnSZFilterTree.Visible = true;
-                SendMessage(cbSZsklad.Handle, CB_SHOWDROPDOWN, 1, 0);  
+                SendMessage(cbSZsklad.Handle, CB_SHOWDROPDOWN, TRUE, 0);  
                 cbSZzalozky.Visible = tvSKz.Visible = false; 
                 llSZsklad.Visible = false;
                 cbSZsklad.Focus();
@@ -281,13 +281,12 @@ namespace GaldeNor
         private void editItemDetailed(int id) {
             pnlOBJdetail.Enabled = false;
             detailMode = 1;
-            int z = id;
             DataStore.OBJpol polozka = ds.obj[loadedOrder].items[id];
             lbSZinsertIDS.Text = polozka.ids;
             lbSZinsertIDS.Tag = polozka.SKzID;
             lbSZinsertTotalVAT.Tag = polozka.skzVAT;
             btnSZinsertDetail.Tag = polozka.SKzID;            
-            btnSZinsertOK.Tag = z;
+            btnSZinsertOK.Tag = id;
             lbSZinsertName.Text = polozka.nazev;
             lbSZinsertEvid.Text = formatDecimal(ds.getItemsInEvidence(ds.obj[loadedOrder].refAD, polozka.SKzID),2);
             // The stock item may be missing from the loaded stock list, so stock, unit and base
@@ -364,8 +363,8 @@ namespace GaldeNor
 
         private void tbObj_KeyDown(object sender, KeyEventArgs e)
         {            
-            // 131072 is the Alt modifier flag, so Alt+N starts a new document of the current type.
-            if (e.KeyCode.ToString().Equals("N") && (int)e.Modifiers==131072) {
+            // Ctrl+N starts a new document of the current type.
+            if (e.KeyCode.ToString().Equals("N") && e.Modifiers == Keys.Control) {
                 loadOrderDetail(-1, loadedType);
             }
             // Keeps the caret at the end of the search text on every key.

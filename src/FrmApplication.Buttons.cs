@@ -16,14 +16,14 @@ namespace GaldeNor
 
                 // Orders go first, then invoices; each returned set is passed to its own number
                 // synchronization before the next send.
-                var ss = ds.sendQueueOrders();
-                ds.synchronizeOrdersNumbers(ss, 1, 3, false);
+                var sent = ds.sendQueueOrders();
+                ds.synchronizeOrdersNumbers(sent, 1, 3, false);
                 // The same variable is reused for the invoice batch, so it is cleared before the
                 // invoice result is assigned.
-                ss.Clear();
+                sent.Clear();
 
-                ss = ds.sendQueueInvoices();
-                ds.synchronizeInvoicesNumbers(ss, 2, 3, false);
+                sent = ds.sendQueueInvoices();
+                ds.synchronizeInvoicesNumbers(sent, 2, 3, false);
 
                 //aktualizace tabulky dokladu
                 ds.loadOBJItemsAll(0, 0, loadedOrderFilter, loadedType);

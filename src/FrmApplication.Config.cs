@@ -520,13 +520,13 @@ namespace GaldeNor {
         /// failed save. A read or parse error is ignored and conf stays as it was.
         /// </summary>
         private void btnConfStorno_Click(object sender, EventArgs e) {
-            XmlSerializer tmpSer;
-            tmpSer = new XmlSerializer(conf.GetType());
+            XmlSerializer serializer;
+            serializer = new XmlSerializer(conf.GetType());
             try {
-                FileStream tmpStr;
-                tmpStr = new FileStream(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\GaldeNor.xml", FileMode.Open);
-                conf = (Configuration)tmpSer.Deserialize(tmpStr);
-                tmpStr.Close();
+                FileStream fs;
+                fs = new FileStream(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\GaldeNor.xml", FileMode.Open);
+                conf = (Configuration)serializer.Deserialize(fs);
+                fs.Close();
             }
             catch {
             }
@@ -588,28 +588,28 @@ namespace GaldeNor {
         }
 
         /// <summary>
-        /// Sends orders and then invoices, each either per user or per centre. The variable success
-        /// actually marks a failure: it is set when any sync call returns false.
+        /// Sends orders and then invoices, each either per user or per centre; failed is set when any
+        /// sync call returns false.
         /// </summary>
         private void btnCommUpdateSlips_Click(object sender, EventArgs e) {
             try {
-                bool success = false;
+                bool failed = false;
 
                 if (!conf.syncByCentreOrders) {
                     // The integer arguments are passed unchanged to the ds sync methods.
-                    if (!ds.synchronizeMyOBJ(1,3)) { success = true; }
+                    if (!ds.synchronizeMyOBJ(1,3)) { failed = true; }
                 }
                 else {
-                    if (!ds.synchronizeMyCentreOBJ(1, 3)) { success = true; }
+                    if (!ds.synchronizeMyCentreOBJ(1, 3)) { failed = true; }
                 }
                 if (!conf.syncByCentreInvoice) {
-                    if (!ds.synchronizeMyFA(2, 3)) { success = true; }
+                    if (!ds.synchronizeMyFA(2, 3)) { failed = true; }
                 }
                 else {
-                    if (!ds.synchronizeMyCentreFA(2, 3)) { success = true; }
+                    if (!ds.synchronizeMyCentreFA(2, 3)) { failed = true; }
                 }
                 // On failure, lastSend is not updated and the list is not reloaded.
-                if (success) {
+                if (failed) {
                     MessageBox.Show("Synchronizace dokladů se nezdařila, zkontrolujte prosím připojení k serveru.");
                     setSyncState(0, 0, 0, 0,"");
                     return;

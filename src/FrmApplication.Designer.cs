@@ -743,8 +743,8 @@ namespace GaldeNor
             this.tbarSKz.Size = new System.Drawing.Size(24, 148);
             this.tbarSKz.TabIndex = 8;
             this.tbarSKz.TickStyle = System.Windows.Forms.TickStyle.None;
-            this.tbarSKz.ValueChanged += new System.EventHandler(this.tbSKz_ValueChanged);
-            this.tbarSKz.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbSKz_KeyPress);
+            this.tbarSKz.ValueChanged += new System.EventHandler(this.tbarSKz_ValueChanged);
+            this.tbarSKz.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbarSKz_KeyPress);
             // 
             // tbIDS
             // 

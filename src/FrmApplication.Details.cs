@@ -15,16 +15,16 @@ namespace GaldeNor
         {
             // Orders and invoices use tables of the same shape, so only the table name changes.
             // stav 2 and -2 are counted together under the queue.
-            string type = "obj";
+            string table = "obj";
             lbOBJcaption.Text = "Objednávky";
             if (dtype == 1)
             {
-                type = "fa";
+                table = "fa";
                 lbOBJcaption.Text = "Faktury";
             }
-            rbOBJodlozene.Text = "odl." + "(" + ds.sqlCommand("select count(id) from " + type + " where stav=1")[0, 0] + ")";
-            rbOBJqueue.Text = "fronta(" + ds.sqlCommand("select count(id) from " + type + " where stav=2 or stav=-2")[0, 0] + ")";
-            rbOBJaktual.Text = "akt." + "(" + ds.sqlCommand("select count(id) from " + type + " where stav=3")[0, 0] + ")";
+            rbOBJodlozene.Text = "odl." + "(" + ds.sqlCommand("select count(id) from " + table + " where stav=1")[0, 0] + ")";
+            rbOBJqueue.Text = "fronta(" + ds.sqlCommand("select count(id) from " + table + " where stav=2 or stav=-2")[0, 0] + ")";
+            rbOBJaktual.Text = "akt." + "(" + ds.sqlCommand("select count(id) from " + table + " where stav=3")[0, 0] + ")";
         }
         private void btnInvoices_Click(object sender, EventArgs e)
         {
@@ -57,7 +57,7 @@ namespace GaldeNor
         {
         }
 
-        private void tbSKz_ValueChanged(object sender, EventArgs e)
+        private void tbarSKz_ValueChanged(object sender, EventArgs e)
         {
             // The trackbar runs upside down: the first shown row is Maximum - Value, so the top of
             // the bar is row 0. It reloads only when that row changed, because setting Value from
@@ -142,7 +142,7 @@ namespace GaldeNor
             loadADFrom(0);
         }
 
-        private void tbSKz_KeyPress(object sender, KeyPressEventArgs e)
+        private void tbarSKz_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Any printable key pressed on the trackbar moves focus to the search box and starts a
             // new search with that one character, replacing the old text.
@@ -171,13 +171,13 @@ namespace GaldeNor
             if (cbSZsklad.Visible)
             {
                 updateSZtreeView();
-                SendMessage(cbSZsklad.Handle, CB_SHOWDROPDOWN, 0, 0);
+                SendMessage(cbSZsklad.Handle, CB_SHOWDROPDOWN, FALSE, 0);
             }
             else
             {
                 if (cbSZzalozky.Visible)
                 {
-                    SendMessage(cbSZzalozky.Handle, CB_SHOWDROPDOWN, 0, 0);
+                    SendMessage(cbSZzalozky.Handle, CB_SHOWDROPDOWN, FALSE, 0);
                 }
             }
             // Closing the filter hides the drop-downs and tree, shows the filter links again and
@@ -330,14 +330,14 @@ namespace GaldeNor
             pnlADdetailPodrobnosti.SendToBack();
             // Counts the items of state-3 orders for this address where dodano is below mnozstvi.
             // The evidence button is enabled only when that count is not "0".
-            string[,] fa = ds.sqlCommand("SELECT count(OBJpol.ID), SUM(objpol.pricevat) from obj, objpol where obj.id=objpol.refag and obj.stav=3 and obj.refad=" + id + " and dodano<mnozstvi and RefSKz is not null");
-            if (fa.GetLength(0) > 0)
+            string[,] nedodane = ds.sqlCommand("SELECT count(OBJpol.ID), SUM(objpol.pricevat) from obj, objpol where obj.id=objpol.refag and obj.stav=3 and obj.refad=" + id + " and dodano<mnozstvi and RefSKz is not null");
+            if (nedodane.GetLength(0) > 0)
             {
                 // Any failure reading the result keeps the "0" defaults.
                 try
                 {
-                    polzkz = fa[0, 0];
-                    polzkzh = fa[0, 1];
+                    polzkz = nedodane[0, 0];
+                    polzkzh = nedodane[0, 1];
                 }
                 catch
                 {
@@ -471,13 +471,13 @@ namespace GaldeNor
         }
 
         /// <summary>
-        /// Formats a decimal string that uses a comma as separator, pads or cuts to num places and
-        /// inserts a single dot before the last three integer digits. For example "1234,5" with num
+        /// Formats a decimal string that uses a comma as separator, pads or cuts to decimals places and
+        /// inserts a single dot before the last three integer digits. For example "1234,5" with decimals
         /// 2 gives "1234,50", then "1.234,50". Only one dot is ever inserted, so "1234567" becomes
         /// "1234.567,00". An empty input is read as "0", and the sign is split off first so it is
         /// not counted among the integer digits.
         /// </summary>
-        internal string formatDecimal(string input, int num)
+        internal string formatDecimal(string input, int decimals)
         {
             if (input == "")
             {
@@ -492,9 +492,9 @@ namespace GaldeNor
             {
                 input = input + ',';
             }
-            // Pads with zeros until num digits follow the comma, so the Substring at the end
+            // Pads with zeros until decimals digits follow the comma, so the Substring at the end
             // cannot run past the string.
-            while (input.Length <= input.IndexOf(',') + num)
+            while (input.Length <= input.IndexOf(',') + decimals)
             {
                 input = input + '0';
             }
@@ -502,18 +502,18 @@ namespace GaldeNor
             {
                 input = input.Substring(0, input.IndexOf(',') - 3) + '.' + input.Substring(input.IndexOf(',') - 3);
             }
-            // With num 0 the kept text ends in the comma, which TrimEnd removes, so "12" stays
+            // With decimals 0 the kept text ends in the comma, which TrimEnd removes, so "12" stays
             // "12" and not "12,".
-            return (minus ? "-" : "") + input.Substring(0, input.IndexOf(',') + num + 1).TrimEnd(new char[] { ',' });
+            return (minus ? "-" : "") + input.Substring(0, input.IndexOf(',') + decimals + 1).TrimEnd(new char[] { ',' });
         }
         /// <summary>
         /// Same steps for a double, but it relies on ToString() producing a comma as decimal
         /// separator. If ToString() gives none, the whole text is treated as the integer part.
-        /// Unlike the string overload, a trailing comma is not trimmed when num is 0.
+        /// Unlike the string overload, a trailing comma is not trimmed when decimals is 0.
         /// </summary>
-        internal string formatDecimal(double input2, int num)
+        internal string formatDecimal(double value, int decimals)
         {
-            string input = input2.ToString();
+            string input = value.ToString();
             bool minus = input.StartsWith("-");
             if (minus)
             {
@@ -523,7 +523,7 @@ namespace GaldeNor
             {
                 input = input + ',';
             }
-            while (input.Length <= input.IndexOf(',') + num)
+            while (input.Length <= input.IndexOf(',') + decimals)
             {
                 input = input + '0';
             }
@@ -531,7 +531,7 @@ namespace GaldeNor
             {
                 input = input.Substring(0, input.IndexOf(',') - 3) + '.' + input.Substring(input.IndexOf(',') - 3);
             }
-            return (minus ? "-" : "") + input.Substring(0, input.IndexOf(',') + num + 1);
+            return (minus ? "-" : "") + input.Substring(0, input.IndexOf(',') + decimals + 1);
         }
 
         private void btnSKzDetailUpdate_Click(object sender, EventArgs e)

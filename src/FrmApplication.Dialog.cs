@@ -153,10 +153,10 @@ namespace GaldeNor
             waiting(true);
             // The same buttons are reused by every dialog, so dialogMode decides what a given
             // DialogResult does.
-            DialogResult func = (DialogResult)((Button)sender).Tag;
+            DialogResult answer = (DialogResult)((Button)sender).Tag;
             if (dialogMode == 1) //okenko se ptá na dokumenty
                 {
-                switch (func)
+                switch (answer)
                     {
                     case DialogResult.Yes: //posílá se to k dalšímu zpacování
                         dialogMode = 2;
@@ -195,7 +195,7 @@ namespace GaldeNor
                 }
             if (dialogMode==2) //odeslat
                 {
-                switch (func)
+                switch (answer)
                     {
                     case DialogResult.Yes:
                         // Only after this second confirmation is the document saved with state 2.
@@ -216,7 +216,7 @@ namespace GaldeNor
                 }
             if (dialogMode == 3) //zavřít a nesmazat
             {
-                switch (func)
+                switch (answer)
                 {
                     case DialogResult.Retry:
                         // Closing without saving reloads the document from the store to throw away
@@ -244,7 +244,7 @@ namespace GaldeNor
             // nothing because dialogMode is still 4.
             if (dialogMode == 4) //zavřít a smazat
             {
-                switch (func)
+                switch (answer)
                 {
                     case DialogResult.Cancel:
                         pnlDialog.SendToBack();
@@ -266,7 +266,7 @@ namespace GaldeNor
             }
             if (dialogMode == 5) //odeslání z menu
             {
-                switch (func)
+                switch (answer)
                 {
                     case DialogResult.Cancel:
                         pnlDialog.SendToBack();

@@ -232,7 +232,7 @@ namespace GaldeNor {
 			try {
 				pbBattery.Value = (int)GetBatteryLifePercent();
 				lbBattery.Text = pbBattery.Value + "%";
-				if (lastUpdateCheck > (DateTime.Now.Ticks-36000000000)) {
+				if (lastUpdateCheck > (DateTime.Now.Ticks - TimeSpan.TicksPerHour)) {
 					return;
 				}
 				lastUpdateCheck = DateTime.Now.Ticks;
@@ -499,7 +499,7 @@ namespace GaldeNor {
 
 		private void llSZsklad_Click(object sender, EventArgs e) {
 			cbSZsklad.Visible = btnSZFilterTree.Visible = true;
-			SendMessage(cbSZsklad.Handle, CB_SHOWDROPDOWN, 1, 0);
+			SendMessage(cbSZsklad.Handle, CB_SHOWDROPDOWN, TRUE, 0);
 			cbSZsklad.Focus();
 		}
 

@@ -100,13 +100,13 @@ namespace GaldeNor
             tbOBJdetPseudoInput.Focus();
         }
 
-        private void updateOrderSum(int loadedOrder)
+        private void updateOrderSum(int objID)
         {
-            lbOBJdetCenaBez.Text = formatDecimal(ds.obj[loadedOrder].price, 2);
-            lbOBJdetCenaBez.Tag = ds.obj[loadedOrder].price;
+            lbOBJdetCenaBez.Text = formatDecimal(ds.obj[objID].price, 2);
+            lbOBJdetCenaBez.Tag = ds.obj[objID].price;
 
-            lbOBJdetCenaS.Text = formatDecimal(ds.obj[loadedOrder].priceVAT, 2);
-            lbOBJdetCenaS.Tag = ds.obj[loadedOrder].priceVAT;
+            lbOBJdetCenaS.Text = formatDecimal(ds.obj[objID].priceVAT, 2);
+            lbOBJdetCenaS.Tag = ds.obj[objID].priceVAT;
 
             lbOBJdetCenaS.Refresh();
             lbOBJdetCenaBez.Refresh();
@@ -279,12 +279,11 @@ namespace GaldeNor
                     lblSZnames[i].Tag = tempSKZ.id;
                     if (skzMode == 1)
                     {
-                        int skzID = tempSKZ.id;
-                        DataStore.PriceDiscountPair discount = ds.getPriceForCustomer(odberatel, skzID);
+                        DataStore.PriceDiscountPair price = ds.getPriceForCustomer(odberatel, tempSKZ.id);
                         // The shown price is the unit price with the percentage discount applied.
                         // For example, 200 with discount 15 gives 200 × 85 / 100 = 170.
-                        lblSZprices[i].Text = formatDecimal((discount.unitPrice * ((100d - discount.discount) / 100d)).ToString(), 2);
-                        lblSZprices[i].Tag = discount;
+                        lblSZprices[i].Text = formatDecimal((price.unitPrice * ((100d - price.discount) / 100d)).ToString(), 2);
+                        lblSZprices[i].Tag = price;
                     }
                     else
                     {
@@ -397,20 +396,20 @@ namespace GaldeNor
                 }
                 if (lastOBJfrom != begin || begin == 0)
                 {
-                    lblOBJcislo[i].Text = ds.objFiltered.ElementAt<KeyValuePair<int, DataStore.OBJ>>(i + begin).Value.cislo;
-                    lblOBJdatum[i].Text = ds.objFiltered.ElementAt<KeyValuePair<int, DataStore.OBJ>>(i + begin).Value.datum.ToString("d.M.yyyy");
-                    lblOBJfirma[i].Text = ds.objFiltered.ElementAt<KeyValuePair<int, DataStore.OBJ>>(i + begin).Value.firma;
+                    lblOBJcislo[i].Text = ds.objFiltered.ElementAt(i + begin).Value.cislo;
+                    lblOBJdatum[i].Text = ds.objFiltered.ElementAt(i + begin).Value.datum.ToString("d.M.yyyy");
+                    lblOBJfirma[i].Text = ds.objFiltered.ElementAt(i + begin).Value.firma;
                     // The state of an order selects its name colour from conf.orderStates, so
                     // every state value must have an entry there.
-                    lblOBJfirma[i].ForeColor = conf.orderStates[ds.objFiltered.ElementAt<KeyValuePair<int, DataStore.OBJ>>(i + begin).Value.state].color;
-                    lblOBJtext[i].Text = ds.objFiltered.ElementAt<KeyValuePair<int, DataStore.OBJ>>(i + begin).Value.text;
-                    lblOBJcenaBez[i].Text = formatDecimal(ds.objFiltered.ElementAt<KeyValuePair<int, DataStore.OBJ>>(i + begin).Value.price, 2);
-                    lblOBJcenaS[i].Text = formatDecimal(ds.objFiltered.ElementAt<KeyValuePair<int, DataStore.OBJ>>(i + begin).Value.priceVAT, 2);
-                    lblOBJfirma[i].Tag = ds.objFiltered.ElementAt<KeyValuePair<int, DataStore.OBJ>>(i + begin).Value.id;
-                    cbOBJToSend[i].Tag = ds.objFiltered.ElementAt<KeyValuePair<int, DataStore.OBJ>>(i + begin).Value.id;
+                    lblOBJfirma[i].ForeColor = conf.orderStates[ds.objFiltered.ElementAt(i + begin).Value.state].color;
+                    lblOBJtext[i].Text = ds.objFiltered.ElementAt(i + begin).Value.text;
+                    lblOBJcenaBez[i].Text = formatDecimal(ds.objFiltered.ElementAt(i + begin).Value.price, 2);
+                    lblOBJcenaS[i].Text = formatDecimal(ds.objFiltered.ElementAt(i + begin).Value.priceVAT, 2);
+                    lblOBJfirma[i].Tag = ds.objFiltered.ElementAt(i + begin).Value.id;
+                    cbOBJToSend[i].Tag = ds.objFiltered.ElementAt(i + begin).Value.id;
                     // The send checkbox is shown only for orders in state 1.
-                    cbOBJToSend[i].Visible = ds.objFiltered.ElementAt<KeyValuePair<int, DataStore.OBJ>>(i + begin).Value.state == 1;
-                    cbOBJToSend[i].Checked = ds.objFiltered.ElementAt<KeyValuePair<int, DataStore.OBJ>>(i + begin).Value.selected;
+                    cbOBJToSend[i].Visible = ds.objFiltered.ElementAt(i + begin).Value.state == 1;
+                    cbOBJToSend[i].Checked = ds.objFiltered.ElementAt(i + begin).Value.selected;
                 }
             }
             for (int i = (end - begin); i < 7; i++)
@@ -499,7 +498,7 @@ namespace GaldeNor
                 // Quantity buttons are offered only for items with an id other than -1, and only
                 // when the order is in state 0, 1 or 2. The Tag of each button carries the
                 // absolute item index used by the click handlers.
-                if (ds.obj[objID].items.ElementAt<DataStore.OBJpol>(i + begin).id != -1 &&
+                if (ds.obj[objID].items.ElementAt(i + begin).id != -1 &&
                     (ds.obj[objID].state == 0 ||
                     ds.obj[objID].state == 1 ||
                     ds.obj[objID].state == 2))
@@ -544,13 +543,13 @@ namespace GaldeNor
             pnlOBJdetail.Refresh();
         }
 
-        private string getItemContain(int p)
+        private string getItemContain(int skzID)
         {
             if (skzMode == 0)
                 return "";
             else if (skzMode == 1)
             {
-                return ds.getItemCountObjId(loadedOrder, p);
+                return ds.getItemCountObjId(loadedOrder, skzID);
             } else
                 return "";
         }
@@ -590,7 +589,7 @@ namespace GaldeNor
 
         #endregion
 
-        #region Mainmneu
+        #region Mainmenu
 
         private void btnKontrola_Click(object sender, EventArgs e)
         {

@@ -84,7 +84,7 @@ namespace GaldeNor
             selectFirma(1);
         }
 
-        private void lbOBJdetDatDo_Click(object sender, EventArgs e)
+        private void lbOBJdetDatum_Click(object sender, EventArgs e)
         {
             editOBJdetDates(dtpOBJdatum, (LinkLabel)sender);
         }
@@ -99,7 +99,7 @@ namespace GaldeNor
             tbOBJdetPseudoInput.Focus();
         }
 
-        private void dtpOBJdetDatum_KeyPress(object sender, KeyPressEventArgs e)
+        private void dtpOBJdatum_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
             {
@@ -157,8 +157,7 @@ namespace GaldeNor
         {
             // Empty rows in the list carry a null Tag and are ignored.
             if (((LinkLabel)sender).Tag == null) { return; }
-            int id = (int)((LinkLabel)sender).Tag;
-            manageOBJdetItem(id);
+            manageOBJdetItem((int)((LinkLabel)sender).Tag);
         }
 
         private void selectFirma(int mode)
@@ -355,7 +354,7 @@ namespace GaldeNor
             // A non-zero discount is applied against the base price, so the unit price is reset to
             // the base price first. Together with the unit price handler below, this keeps a
             // manual price and a discount from both being in effect.
-            if ((TextBox)sender == tbSZinsertDiscount)
+            if (sender == tbSZinsertDiscount)
             {
                 if (((TextBox)sender).Text != "0" && ((TextBox)sender).Text != "")
                 {
@@ -480,11 +479,10 @@ namespace GaldeNor
             {
                 if (skzMode == 1)
                 {
-                    DateTime now = DateTime.Now;
-                    // Ticks are 100 ns, so 10000 ticks is 1 ms. A second Enter within 1 ms of the
-                    // last one adds nothing, which stops a repeated key from inserting the same
-                    // item twice. lastInsert is updated even when the insert is skipped.
-                    if (now.Ticks - lastInsert > 10000)
+                    // A second Enter within 1 ms of the last one adds nothing, which stops a
+                    // repeated key from inserting the same item twice. lastInsert is updated even
+                    // when the insert is skipped.
+                    if (DateTime.Now.Ticks - lastInsert > TimeSpan.TicksPerMillisecond)
                     {
                         ds.addItemToOrder(loadedOrder, (int)lbSZinsertIDS.Tag, (double)tbSZinsertQty.Tag, (double)tbSZinsertDiscount.Tag, (double)tbSZinsertUnitPrice.Tag, tbSZinsertNote.Text);
                         loadOBJdetFrom(loadedOrder, 999);
@@ -640,7 +638,7 @@ namespace GaldeNor
             tbOBJmiscText.Focus();
         }
 
-        private void lbOBJdetDatDo_Click_1(object sender, EventArgs e)
+        private void lbOBJdetDatDo_Click(object sender, EventArgs e)
         {
             editOBJdetDates(dtpOBJdatdo, (LinkLabel)sender);
         }

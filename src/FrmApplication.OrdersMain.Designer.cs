@@ -240,7 +240,7 @@ namespace GaldeNor
             this.dtpOBJdatum.TabIndex = 9;
             this.dtpOBJdatum.Value = new System.DateTime(2010, 1, 21, 0, 0, 0, 0);
             this.dtpOBJdatum.Visible = false;
-            this.dtpOBJdatum.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtpOBJdetDatum_KeyPress);
+            this.dtpOBJdatum.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtpOBJdatum_KeyPress);
             this.dtpOBJdatum.LostFocus += new System.EventHandler(this.dtpOBJdatum_LostFocus);
             // 
             // dtpOBJdatdo
@@ -293,7 +293,7 @@ namespace GaldeNor
             this.lbOBJdetDatDo.Size = new System.Drawing.Size(90, 18);
             this.lbOBJdetDatDo.TabIndex = 58;
             this.lbOBJdetDatDo.TabStop = false;
-            this.lbOBJdetDatDo.Click += new System.EventHandler(this.lbOBJdetDatDo_Click_1);
+            this.lbOBJdetDatDo.Click += new System.EventHandler(this.lbOBJdetDatDo_Click);
             // 
             // lbOBJdetDUEcaption
             // 
@@ -387,7 +387,7 @@ namespace GaldeNor
             this.lbOBJdetDatum.Size = new System.Drawing.Size(90, 18);
             this.lbOBJdetDatum.TabIndex = 21;
             this.lbOBJdetDatum.TabStop = false;
-            this.lbOBJdetDatum.Click += new System.EventHandler(this.lbOBJdetDatDo_Click);
+            this.lbOBJdetDatum.Click += new System.EventHandler(this.lbOBJdetDatum_Click);
             // 
             // lbOBJdetAdresa
             // 

@@ -58,8 +58,8 @@ namespace GaldeNor
             try
             {
                 // The XML is looked for in the program's folder wherever it is installed.
-                string text = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-                using (FileStream fileStream = new FileStream(text + "\\GaldeNor.xml", FileMode.Open))
+                string appDir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
+                using (FileStream fileStream = new FileStream(appDir + "\\GaldeNor.xml", FileMode.Open))
                     this.conf = (Configuration)xmlSerializer.Deserialize(fileStream);
             }
             catch
@@ -68,8 +68,8 @@ namespace GaldeNor
                 {
                     // A second location at the root of the device filesystem. Windows CE has no
                     // drive letters, so a leading backslash means the root.
-                    using (FileStream fileStream2 = new FileStream("\\GaldeNor.xml", FileMode.Open))
-                        this.conf = (Configuration)xmlSerializer.Deserialize(fileStream2);
+                    using (FileStream fileStream = new FileStream("\\GaldeNor.xml", FileMode.Open))
+                        this.conf = (Configuration)xmlSerializer.Deserialize(fileStream);
                 }
                 catch
                 {
@@ -167,29 +167,29 @@ namespace GaldeNor
             this.lblADic = new Label[8];
             this.lblADfirma = new LinkLabel[8];
             this.lblADtext = new Label[8];
-            for (int j = 0; j < 8; j++)
+            for (int i = 0; i < 8; i++)
             {
-                Color backColor2 = (j % 2 == 0) ? Color.White : Color.Gainsboro;
-                this.pnlADitems[j] = new Panel();
-                this.pnlADitems[j].BackColor = backColor2;
+                Color backColor = (i % 2 == 0) ? Color.White : Color.Gainsboro;
+                this.pnlADitems[i] = new Panel();
+                this.pnlADitems[i].BackColor = backColor;
                 // The customer list starts higher, at 72, and has 8 rows. Row 7 spans 429 to 480,
                 // the same bottom edge as the other lists.
-                this.pnlADitems[j].Bounds = new Rectangle(5, 72 + 51 * j, 742, 51);
-                this.lblADic[j] = new Label();
-                this.lblADic[j].Bounds = new Rectangle(0, 0, 145, 51);
-                this.lblADic[j].Text = "";
-                this.lblADfirma[j] = new LinkLabel();
-                this.lblADfirma[j].Bounds = new Rectangle(145, 0, 605, 27);
-                this.lblADfirma[j].Click += lblADList_Click;
-                this.lblADfirma[j].Text = "";
-                this.lblADtext[j] = new Label();
-                this.lblADtext[j].Bounds = new Rectangle(145, 27, 605, 24);
-                this.lblADtext[j].Font = new Font(FontFamily.GenericSansSerif, 7f);
-                this.lblADtext[j].Text = "";
-                this.pnlADitems[j].Controls.Add(this.lblADic[j]);
-                this.pnlADitems[j].Controls.Add(this.lblADtext[j]);
-                this.pnlADitems[j].Controls.Add(this.lblADfirma[j]);
-                this.pnlAD.Controls.Add(this.pnlADitems[j]);
+                this.pnlADitems[i].Bounds = new Rectangle(5, 72 + 51 * i, 742, 51);
+                this.lblADic[i] = new Label();
+                this.lblADic[i].Bounds = new Rectangle(0, 0, 145, 51);
+                this.lblADic[i].Text = "";
+                this.lblADfirma[i] = new LinkLabel();
+                this.lblADfirma[i].Bounds = new Rectangle(145, 0, 605, 27);
+                this.lblADfirma[i].Click += lblADList_Click;
+                this.lblADfirma[i].Text = "";
+                this.lblADtext[i] = new Label();
+                this.lblADtext[i].Bounds = new Rectangle(145, 27, 605, 24);
+                this.lblADtext[i].Font = new Font(FontFamily.GenericSansSerif, 7f);
+                this.lblADtext[i].Text = "";
+                this.pnlADitems[i].Controls.Add(this.lblADic[i]);
+                this.pnlADitems[i].Controls.Add(this.lblADtext[i]);
+                this.pnlADitems[i].Controls.Add(this.lblADfirma[i]);
+                this.pnlAD.Controls.Add(this.pnlADitems[i]);
             }
             this.pnlOBJlist = new Panel[7];
             this.lblOBJcislo = new Label[7];
@@ -199,85 +199,85 @@ namespace GaldeNor
             this.lblOBJcenaBez = new Label[7];
             this.lblOBJcenaS = new Label[7];
             this.cbOBJToSend = new CheckBox[7];
-            for (int k = 0; k < 7; k++)
+            for (int i = 0; i < 7; i++)
             {
-                Color backColor3 = (k % 2 == 0) ? Color.White : Color.Gainsboro;
-                this.pnlOBJlist[k] = new Panel();
-                this.pnlOBJlist[k].BackColor = backColor3;
+                Color backColor = (i % 2 == 0) ? Color.White : Color.Gainsboro;
+                this.pnlOBJlist[i] = new Panel();
+                this.pnlOBJlist[i].BackColor = backColor;
                 // Uses the same geometry as the stock list, so both lists line up row for row.
-                this.pnlOBJlist[k].Bounds = new Rectangle(5, 123 + 51 * k, 742, 51);
-                this.lblOBJdatum[k] = new Label();
-                this.lblOBJdatum[k].Bounds = new Rectangle(35, 0, 110, 27);
-                this.lblOBJdatum[k].Text = "";
-                this.lblOBJcislo[k] = new Label();
-                this.lblOBJcislo[k].Bounds = new Rectangle(35, 27, 110, 24);
-                this.lblOBJcislo[k].Font = new Font(FontFamily.GenericSansSerif, 8f);
-                this.lblOBJcislo[k].Text = "";
-                this.lblOBJfirma[k] = new LinkLabel();
-                this.lblOBJfirma[k].Bounds = new Rectangle(150, 0, 595, 27);
-                this.lblOBJfirma[k].Text = "";
-                this.lblOBJfirma[k].Click += lblOBJfirma_Click;
-                this.cbOBJToSend[k] = new CheckBox();
-                this.cbOBJToSend[k].Bounds = new Rectangle(2, 10, 30, 30);
-                this.cbOBJToSend[k].Text = "";
+                this.pnlOBJlist[i].Bounds = new Rectangle(5, 123 + 51 * i, 742, 51);
+                this.lblOBJdatum[i] = new Label();
+                this.lblOBJdatum[i].Bounds = new Rectangle(35, 0, 110, 27);
+                this.lblOBJdatum[i].Text = "";
+                this.lblOBJcislo[i] = new Label();
+                this.lblOBJcislo[i].Bounds = new Rectangle(35, 27, 110, 24);
+                this.lblOBJcislo[i].Font = new Font(FontFamily.GenericSansSerif, 8f);
+                this.lblOBJcislo[i].Text = "";
+                this.lblOBJfirma[i] = new LinkLabel();
+                this.lblOBJfirma[i].Bounds = new Rectangle(150, 0, 595, 27);
+                this.lblOBJfirma[i].Text = "";
+                this.lblOBJfirma[i].Click += lblOBJfirma_Click;
+                this.cbOBJToSend[i] = new CheckBox();
+                this.cbOBJToSend[i].Bounds = new Rectangle(2, 10, 30, 30);
+                this.cbOBJToSend[i].Text = "";
                 // Fires on every change of Checked, including changes made from code. That is why
                 // the handler returns early for rows tagged -1.
-                this.cbOBJToSend[k].CheckStateChanged += this.cbOBJToSend_CheckStateChanged;
-                this.lblOBJtext[k] = new Label();
-                this.lblOBJtext[k].Bounds = new Rectangle(150, 27, 335, 24);
-                this.lblOBJtext[k].Font = new Font(FontFamily.GenericSansSerif, 7f);
-                this.lblOBJtext[k].Text = "";
-                this.lblOBJcenaBez[k] = new Label();
-                this.lblOBJcenaBez[k].Bounds = new Rectangle(485, 27, 125, 24);
-                this.lblOBJcenaBez[k].Font = new Font(FontFamily.GenericSansSerif, 8f);
-                this.lblOBJcenaBez[k].TextAlign = ContentAlignment.TopRight;
-                this.lblOBJcenaBez[k].Text = "";
-                this.lblOBJcenaS[k] = new Label();
-                this.lblOBJcenaS[k].Bounds = new Rectangle(610, 27, 125, 24);
-                this.lblOBJcenaS[k].Font = new Font(FontFamily.GenericSansSerif, 8f);
-                this.lblOBJcenaS[k].TextAlign = ContentAlignment.TopRight;
-                this.lblOBJcenaS[k].Text = "";
-                this.pnlOBJlist[k].Controls.Add(this.lblOBJcislo[k]);
-                this.pnlOBJlist[k].Controls.Add(this.lblOBJdatum[k]);
-                this.pnlOBJlist[k].Controls.Add(this.lblOBJfirma[k]);
-                this.pnlOBJlist[k].Controls.Add(this.cbOBJToSend[k]);
-                this.pnlOBJlist[k].Controls.Add(this.lblOBJtext[k]);
-                this.pnlOBJlist[k].Controls.Add(this.lblOBJcenaBez[k]);
-                this.pnlOBJlist[k].Controls.Add(this.lblOBJcenaS[k]);
-                this.pnlOBJ.Controls.Add(this.pnlOBJlist[k]);
+                this.cbOBJToSend[i].CheckStateChanged += this.cbOBJToSend_CheckStateChanged;
+                this.lblOBJtext[i] = new Label();
+                this.lblOBJtext[i].Bounds = new Rectangle(150, 27, 335, 24);
+                this.lblOBJtext[i].Font = new Font(FontFamily.GenericSansSerif, 7f);
+                this.lblOBJtext[i].Text = "";
+                this.lblOBJcenaBez[i] = new Label();
+                this.lblOBJcenaBez[i].Bounds = new Rectangle(485, 27, 125, 24);
+                this.lblOBJcenaBez[i].Font = new Font(FontFamily.GenericSansSerif, 8f);
+                this.lblOBJcenaBez[i].TextAlign = ContentAlignment.TopRight;
+                this.lblOBJcenaBez[i].Text = "";
+                this.lblOBJcenaS[i] = new Label();
+                this.lblOBJcenaS[i].Bounds = new Rectangle(610, 27, 125, 24);
+                this.lblOBJcenaS[i].Font = new Font(FontFamily.GenericSansSerif, 8f);
+                this.lblOBJcenaS[i].TextAlign = ContentAlignment.TopRight;
+                this.lblOBJcenaS[i].Text = "";
+                this.pnlOBJlist[i].Controls.Add(this.lblOBJcislo[i]);
+                this.pnlOBJlist[i].Controls.Add(this.lblOBJdatum[i]);
+                this.pnlOBJlist[i].Controls.Add(this.lblOBJfirma[i]);
+                this.pnlOBJlist[i].Controls.Add(this.cbOBJToSend[i]);
+                this.pnlOBJlist[i].Controls.Add(this.lblOBJtext[i]);
+                this.pnlOBJlist[i].Controls.Add(this.lblOBJcenaBez[i]);
+                this.pnlOBJlist[i].Controls.Add(this.lblOBJcenaS[i]);
+                this.pnlOBJ.Controls.Add(this.pnlOBJlist[i]);
             }
             this.lblSKzDetailPriceIDS = new Label[10];
             this.lblSKzDetailPrice = new Label[10];
-            for (int l = 0; l < 10; l++)
+            for (int i = 0; i < 10; i++)
             {
-                this.lblSKzDetailPriceIDS[l] = new Label();
+                this.lblSKzDetailPriceIDS[i] = new Label();
                 // Price lines are 32 px apart starting at 250. Line 9 spans 538 to 570.
-                this.lblSKzDetailPriceIDS[l].Bounds = new Rectangle(10, 250 + 32 * l, 100, 32);
-                this.lblSKzDetailPriceIDS[l].Text = "";
-                this.lblSKzDetailPrice[l] = new Label();
-                this.lblSKzDetailPrice[l].Font = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold);
-                this.lblSKzDetailPrice[l].TextAlign = ContentAlignment.TopRight;
-                this.lblSKzDetailPrice[l].Bounds = new Rectangle(115, 250 + 32 * l, 170, 32);
-                this.lblSKzDetailPrice[l].Text = "";
-                this.pnlSKzDetail.Controls.Add(this.lblSKzDetailPriceIDS[l]);
-                this.pnlSKzDetail.Controls.Add(this.lblSKzDetailPrice[l]);
+                this.lblSKzDetailPriceIDS[i].Bounds = new Rectangle(10, 250 + 32 * i, 100, 32);
+                this.lblSKzDetailPriceIDS[i].Text = "";
+                this.lblSKzDetailPrice[i] = new Label();
+                this.lblSKzDetailPrice[i].Font = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold);
+                this.lblSKzDetailPrice[i].TextAlign = ContentAlignment.TopRight;
+                this.lblSKzDetailPrice[i].Bounds = new Rectangle(115, 250 + 32 * i, 170, 32);
+                this.lblSKzDetailPrice[i].Text = "";
+                this.pnlSKzDetail.Controls.Add(this.lblSKzDetailPriceIDS[i]);
+                this.pnlSKzDetail.Controls.Add(this.lblSKzDetailPrice[i]);
             }
             this.lblSKzDetailStockIDS = new Label[10];
             this.lblSKzDetailStock = new Label[10];
-            for (int m = 0; m < 10; m++)
+            for (int i = 0; i < 10; i++)
             {
-                this.lblSKzDetailStockIDS[m] = new Label();
+                this.lblSKzDetailStockIDS[i] = new Label();
                 // Stock lines sit to the right of the price column and start higher, at 175. Line
                 // 9 spans 463 to 495.
-                this.lblSKzDetailStockIDS[m].Bounds = new Rectangle(300, 175 + 32 * m, 110, 32);
-                this.lblSKzDetailStockIDS[m].Text = "";
-                this.lblSKzDetailStock[m] = new Label();
-                this.lblSKzDetailStock[m].Font = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold);
-                this.lblSKzDetailStock[m].TextAlign = ContentAlignment.TopRight;
-                this.lblSKzDetailStock[m].Bounds = new Rectangle(415, 175 + 32 * m, 160, 32);
-                this.lblSKzDetailStock[m].Text = "";
-                this.pnlSKzDetail.Controls.Add(this.lblSKzDetailStockIDS[m]);
-                this.pnlSKzDetail.Controls.Add(this.lblSKzDetailStock[m]);
+                this.lblSKzDetailStockIDS[i].Bounds = new Rectangle(300, 175 + 32 * i, 110, 32);
+                this.lblSKzDetailStockIDS[i].Text = "";
+                this.lblSKzDetailStock[i] = new Label();
+                this.lblSKzDetailStock[i].Font = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold);
+                this.lblSKzDetailStock[i].TextAlign = ContentAlignment.TopRight;
+                this.lblSKzDetailStock[i].Bounds = new Rectangle(415, 175 + 32 * i, 160, 32);
+                this.lblSKzDetailStock[i].Text = "";
+                this.pnlSKzDetail.Controls.Add(this.lblSKzDetailStockIDS[i]);
+                this.pnlSKzDetail.Controls.Add(this.lblSKzDetailStock[i]);
             }
             this.pnlOBJdetItems = new Panel[6];
             this.lblOBJdetIDS = new LinkLabel[6];
@@ -291,74 +291,74 @@ namespace GaldeNor
             this.btnsOBJdetAdd1 = new Button[6];
             this.btnsOBJdetRem1 = new Button[6];
             this.btnsOBJdetRemAll = new Button[6];
-            for (int n = 0; n < 6; n++)
+            for (int i = 0; i < 6; i++)
             {
-                Color backColor4 = (n % 2 == 0) ? Color.White : Color.Gainsboro;
-                this.pnlOBJdetItems[n] = new Panel();
-                this.pnlOBJdetItems[n].BackColor = backColor4;
+                Color backColor = (i % 2 == 0) ? Color.White : Color.Gainsboro;
+                this.pnlOBJdetItems[i] = new Panel();
+                this.pnlOBJdetItems[i].BackColor = backColor;
                 // Order item rows start at 174. Row 5 spans 429 to 480.
-                this.pnlOBJdetItems[n].Bounds = new Rectangle(5, 174 + 51 * n, 742, 51);
-                this.pnlOBJdetItems[n].Click += this.pnlOBJdetItems_Click;
-                this.lblOBJdetIDS[n] = new LinkLabel();
-                this.lblOBJdetIDS[n].Click += this.lblOBJdetIDS_Click;
-                this.lblOBJdetIDS[n].Bounds = new Rectangle(0, 0, 140, 27);
-                this.lblOBJdetIDS[n].Text = "";
-                this.lblOBJdetNames[n] = new LinkLabel();
-                this.lblOBJdetNames[n].Click += this.lblOBJdetNames_Click;
-                this.lblOBJdetNames[n].Bounds = new Rectangle(140, 0, 445, 27);
-                this.lblOBJdetNames[n].Text = "";
-                this.lblOBJdetTexts[n] = new Label();
-                this.lblOBJdetTexts[n].Bounds = new Rectangle(0, 27, 205, 24);
-                this.lblOBJdetTexts[n].Font = new Font(FontFamily.GenericSansSerif, 8f);
-                this.lblOBJdetTexts[n].Text = "";
-                this.lblOBJdetQty[n] = new Label();
-                this.lblOBJdetQty[n].Bounds = new Rectangle(205, 27, 90, 24);
-                this.lblOBJdetQty[n].Font = new Font(FontFamily.GenericSansSerif, 8f);
-                this.lblOBJdetQty[n].TextAlign = ContentAlignment.TopRight;
-                this.lblOBJdetQty[n].Text = "";
-                this.lblOBJdetMJ[n] = new Label();
-                this.lblOBJdetMJ[n].Bounds = new Rectangle(295, 27, 30, 24);
-                this.lblOBJdetMJ[n].Font = new Font(FontFamily.GenericSansSerif, 8f);
-                this.lblOBJdetMJ[n].TextAlign = ContentAlignment.TopLeft;
-                this.lblOBJdetMJ[n].Text = "";
-                this.lblOBJdetPriceMJ[n] = new Label();
-                this.lblOBJdetPriceMJ[n].Bounds = new Rectangle(325, 27, 150, 24);
-                this.lblOBJdetPriceMJ[n].Font = new Font(FontFamily.GenericSansSerif, 8f);
-                this.lblOBJdetPriceMJ[n].TextAlign = ContentAlignment.TopRight;
-                this.lblOBJdetPriceMJ[n].Text = "";
-                this.lblOBJdetPrice[n] = new Label();
-                this.lblOBJdetPrice[n].Bounds = new Rectangle(475, 27, 120, 24);
-                this.lblOBJdetPrice[n].Font = new Font(FontFamily.GenericSansSerif, 8f);
-                this.lblOBJdetPrice[n].TextAlign = ContentAlignment.TopRight;
-                this.lblOBJdetPrice[n].Text = "";
-                this.btnsOBJdetAdd1[n] = new Button();
-                this.btnsOBJdetAdd1[n].Click += this.btnsOBJdetAdd1_Click;
+                this.pnlOBJdetItems[i].Bounds = new Rectangle(5, 174 + 51 * i, 742, 51);
+                this.pnlOBJdetItems[i].Click += this.pnlOBJdetItems_Click;
+                this.lblOBJdetIDS[i] = new LinkLabel();
+                this.lblOBJdetIDS[i].Click += this.lblOBJdetIDS_Click;
+                this.lblOBJdetIDS[i].Bounds = new Rectangle(0, 0, 140, 27);
+                this.lblOBJdetIDS[i].Text = "";
+                this.lblOBJdetNames[i] = new LinkLabel();
+                this.lblOBJdetNames[i].Click += this.lblOBJdetNames_Click;
+                this.lblOBJdetNames[i].Bounds = new Rectangle(140, 0, 445, 27);
+                this.lblOBJdetNames[i].Text = "";
+                this.lblOBJdetTexts[i] = new Label();
+                this.lblOBJdetTexts[i].Bounds = new Rectangle(0, 27, 205, 24);
+                this.lblOBJdetTexts[i].Font = new Font(FontFamily.GenericSansSerif, 8f);
+                this.lblOBJdetTexts[i].Text = "";
+                this.lblOBJdetQty[i] = new Label();
+                this.lblOBJdetQty[i].Bounds = new Rectangle(205, 27, 90, 24);
+                this.lblOBJdetQty[i].Font = new Font(FontFamily.GenericSansSerif, 8f);
+                this.lblOBJdetQty[i].TextAlign = ContentAlignment.TopRight;
+                this.lblOBJdetQty[i].Text = "";
+                this.lblOBJdetMJ[i] = new Label();
+                this.lblOBJdetMJ[i].Bounds = new Rectangle(295, 27, 30, 24);
+                this.lblOBJdetMJ[i].Font = new Font(FontFamily.GenericSansSerif, 8f);
+                this.lblOBJdetMJ[i].TextAlign = ContentAlignment.TopLeft;
+                this.lblOBJdetMJ[i].Text = "";
+                this.lblOBJdetPriceMJ[i] = new Label();
+                this.lblOBJdetPriceMJ[i].Bounds = new Rectangle(325, 27, 150, 24);
+                this.lblOBJdetPriceMJ[i].Font = new Font(FontFamily.GenericSansSerif, 8f);
+                this.lblOBJdetPriceMJ[i].TextAlign = ContentAlignment.TopRight;
+                this.lblOBJdetPriceMJ[i].Text = "";
+                this.lblOBJdetPrice[i] = new Label();
+                this.lblOBJdetPrice[i].Bounds = new Rectangle(475, 27, 120, 24);
+                this.lblOBJdetPrice[i].Font = new Font(FontFamily.GenericSansSerif, 8f);
+                this.lblOBJdetPrice[i].TextAlign = ContentAlignment.TopRight;
+                this.lblOBJdetPrice[i].Text = "";
+                this.btnsOBJdetAdd1[i] = new Button();
+                this.btnsOBJdetAdd1[i].Click += this.btnsOBJdetAdd1_Click;
                 // The +1, -1 and --- buttons share handlers across all rows. Each handler has to
                 // find its row from the sender.
-                this.btnsOBJdetAdd1[n].Text = "+1";
-                this.btnsOBJdetAdd1[n].Font = new Font(FontFamily.GenericSansSerif, 9f);
-                this.btnsOBJdetAdd1[n].Bounds = new Rectangle(600, 3, 40, 45);
-                this.btnsOBJdetRem1[n] = new Button();
-                this.btnsOBJdetRem1[n].Click += this.btnsOBJdetRem1_Click;
-                this.btnsOBJdetRem1[n].Text = "-1";
-                this.btnsOBJdetRem1[n].Font = new Font(FontFamily.GenericSansSerif, 9f);
-                this.btnsOBJdetRem1[n].Bounds = new Rectangle(645, 3, 40, 45);
-                this.btnsOBJdetRemAll[n] = new Button();
-                this.btnsOBJdetRemAll[n].Click += this.btnsOBJdetRemAll_Click;
-                this.btnsOBJdetRemAll[n].Text = "---";
-                this.btnsOBJdetRemAll[n].Font = new Font(FontFamily.GenericSansSerif, 9f);
-                this.btnsOBJdetRemAll[n].Bounds = new Rectangle(690, 3, 40, 45);
-                this.pnlOBJdetItems[n].Controls.Add(this.lblOBJdetIDS[n]);
-                this.pnlOBJdetItems[n].Controls.Add(this.lblOBJdetNames[n]);
-                this.pnlOBJdetItems[n].Controls.Add(this.lblOBJdetTexts[n]);
-                this.pnlOBJdetItems[n].Controls.Add(this.lblOBJdetQty[n]);
-                this.pnlOBJdetItems[n].Controls.Add(this.lblOBJdetMJ[n]);
-                this.pnlOBJdetItems[n].Controls.Add(this.lblOBJdetPriceMJ[n]);
-                this.pnlOBJdetItems[n].Controls.Add(this.lblOBJdetPrice[n]);
-                this.pnlOBJdetItems[n].Controls.Add(this.btnsOBJdetAdd1[n]);
-                this.pnlOBJdetItems[n].Controls.Add(this.btnsOBJdetRem1[n]);
-                this.pnlOBJdetItems[n].Controls.Add(this.btnsOBJdetRemAll[n]);
-                this.pnlOBJdetail.Controls.Add(this.pnlOBJdetItems[n]);
+                this.btnsOBJdetAdd1[i].Text = "+1";
+                this.btnsOBJdetAdd1[i].Font = new Font(FontFamily.GenericSansSerif, 9f);
+                this.btnsOBJdetAdd1[i].Bounds = new Rectangle(600, 3, 40, 45);
+                this.btnsOBJdetRem1[i] = new Button();
+                this.btnsOBJdetRem1[i].Click += this.btnsOBJdetRem1_Click;
+                this.btnsOBJdetRem1[i].Text = "-1";
+                this.btnsOBJdetRem1[i].Font = new Font(FontFamily.GenericSansSerif, 9f);
+                this.btnsOBJdetRem1[i].Bounds = new Rectangle(645, 3, 40, 45);
+                this.btnsOBJdetRemAll[i] = new Button();
+                this.btnsOBJdetRemAll[i].Click += this.btnsOBJdetRemAll_Click;
+                this.btnsOBJdetRemAll[i].Text = "---";
+                this.btnsOBJdetRemAll[i].Font = new Font(FontFamily.GenericSansSerif, 9f);
+                this.btnsOBJdetRemAll[i].Bounds = new Rectangle(690, 3, 40, 45);
+                this.pnlOBJdetItems[i].Controls.Add(this.lblOBJdetIDS[i]);
+                this.pnlOBJdetItems[i].Controls.Add(this.lblOBJdetNames[i]);
+                this.pnlOBJdetItems[i].Controls.Add(this.lblOBJdetTexts[i]);
+                this.pnlOBJdetItems[i].Controls.Add(this.lblOBJdetQty[i]);
+                this.pnlOBJdetItems[i].Controls.Add(this.lblOBJdetMJ[i]);
+                this.pnlOBJdetItems[i].Controls.Add(this.lblOBJdetPriceMJ[i]);
+                this.pnlOBJdetItems[i].Controls.Add(this.lblOBJdetPrice[i]);
+                this.pnlOBJdetItems[i].Controls.Add(this.btnsOBJdetAdd1[i]);
+                this.pnlOBJdetItems[i].Controls.Add(this.btnsOBJdetRem1[i]);
+                this.pnlOBJdetItems[i].Controls.Add(this.btnsOBJdetRemAll[i]);
+                this.pnlOBJdetail.Controls.Add(this.pnlOBJdetItems[i]);
             }
             // The alternative tree link appears only when altTreeMode is non-zero.
             this.llSZzalozka.Visible = (this.conf.altTreeMode != 0);

@@ -507,10 +507,9 @@ namespace GaldeNor
         private Label[] lblSZtexts;             // stavy skladu
         private LinkLabel[] lblSZnames;         // nazvy skladovych karet
         /// <summary>
-        /// Zero or a stale id means nothing has been added to the order yet in this session;
-        /// compare it against the card id before reusing it.
+        /// Zero means nothing has been added to an order yet in this session.
         /// </summary>
-        private long lastInsert;                //id posledni karty, ktera byla pridana na objednavku
+        private long lastInsert;                //cas (Ticks) posledniho pridani karty na objednavku
 
         // Policka seznamu skladovych karet
         private Label[] lblSZprices;            // cena sk. karty
@@ -604,8 +603,8 @@ namespace GaldeNor
         private int lastSZfrom;                 // predeslá hodnota track baru skladovych karet
         /// <summary>
         /// The lastXfrom fields keep the previous trackbar value, so a scroll can be handled by how
-        /// far the view moved; each cursor is an index within the visible rows and has to stay
-        /// below the row count of its list.
+        /// far the view moved. ADcursor and OBJcursor are indexes within the visible rows, SZcursor
+        /// and OBJdetCursor indexes within the whole list.
         /// </summary>
         private int SZcursor;                   // prave aktualni pozice kurzoru
         private int lastADfrom;                 // predeslá hodnota track baru adresare

@@ -47,13 +47,13 @@ namespace GaldeNor
 
         private void cbSZsklad_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Return)
             {
                 
                 filterSKzTree();
-                // After filtering, the warehouse combo's drop-down is opened again through a
-                // window message.
-                SendMessage(cbSZsklad.Handle, CB_SHOWDROPDOWN, 0, 0);
+                // After filtering, the warehouse combo's drop-down is closed through a window
+                // message.
+                SendMessage(cbSZsklad.Handle, CB_SHOWDROPDOWN, FALSE, 0);
                 e.Handled = true;
             }
         }

@@ -7,7 +7,7 @@ namespace GaldeNor
     {
         private void tbPass_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue==13)
+            if (e.KeyCode == Keys.Return)
             {
                 tryLogin(false);
             }
