@@ -7,7 +7,7 @@ using Xunit;
 
 namespace GaldeNor.Tests
 {
-    // One test a job of shared/jobs.md, through the form as the program joins it.
+    // One test a job, through the form as the program joins it.
     [Collection("forms")]
     public class JobTests
     {
@@ -37,7 +37,7 @@ namespace GaldeNor.Tests
         }
 
         [Fact]
-        public void J1_LoginLoadsDataAndWrongPasswordsEndTheProgram()
+        public void LoginLoadsDataAndWrongPasswordsEndTheProgram()
         {
             using (FormHarness h = new FormHarness())
             {
@@ -57,7 +57,7 @@ namespace GaldeNor.Tests
         }
 
         [Fact]
-        public void J2_StockListPagesSearchesAndFilters()
+        public void StockListPagesSearchesAndFilters()
         {
             using (FormHarness h = started())
             {
@@ -87,7 +87,7 @@ namespace GaldeNor.Tests
         }
 
         [Fact]
-        public void J3_StockItemDetailShowsPricesStockAndPurchasePrice()
+        public void StockItemDetailShowsPricesStockAndPurchasePrice()
         {
             using (FormHarness h = started())
             {
@@ -102,7 +102,7 @@ namespace GaldeNor.Tests
         }
 
         [Fact]
-        public void J4_AddressBookSearchesAndOpensTheCard()
+        public void AddressBookSearchesAndOpensTheCard()
         {
             using (FormHarness h = started())
             {
@@ -120,7 +120,7 @@ namespace GaldeNor.Tests
         }
 
         [Fact]
-        public void J5_OrdersListFiltersByStateAndSendsMarked()
+        public void OrdersListFiltersByStateAndSendsMarked()
         {
             using (FormHarness h = started())
             {
@@ -142,7 +142,7 @@ namespace GaldeNor.Tests
         }
 
         [Fact]
-        public void J6_NewOrderWithCustomerItemsAndSend()
+        public void NewOrderWithCustomerItemsAndSend()
         {
             using (FormHarness h = started())
             {
@@ -184,7 +184,7 @@ namespace GaldeNor.Tests
         }
 
         [Fact]
-        public void J7_InvoiceGetsOfflineNumberAndInvoiceDueDays()
+        public void InvoiceGetsOfflineNumberAndInvoiceDueDays()
         {
             using (FormHarness h = started(c => { c.offlineInvoiceEnable = true; c.offlineInvoicePrefix = "F"; c.offlineInvoiceNumber = 42; c.offlineInvoiceNumberLength = 5; c.defInvDue = 30; }))
             {
@@ -205,7 +205,7 @@ namespace GaldeNor.Tests
         }
 
         [Fact]
-        public void J9_SettingsKeepUserOffAdminTabsValidateAndSave()
+        public void SettingsKeepUserOffAdminTabsValidateAndSave()
         {
             using (FormHarness h = started())
             {
@@ -250,7 +250,7 @@ namespace GaldeNor.Tests
         }
 
         [Fact]
-        public void J12_BatteryShowsTheCharge()
+        public void BatteryShowsTheCharge()
         {
             using (FormHarness h = started())
             {
@@ -260,7 +260,7 @@ namespace GaldeNor.Tests
         }
 
         [Fact]
-        public void J13_CloseEndsTheProgram()
+        public void CloseEndsTheProgram()
         {
             using (FormHarness h = started())
             {

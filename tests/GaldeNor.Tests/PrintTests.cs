@@ -8,7 +8,7 @@ using Xunit;
 
 namespace GaldeNor.Tests
 {
-    // J11: the slip printed through the order's misc panel on the serial printer stand-in
+    // The slip printed through the order's misc panel on the serial printer stand-in
     // (stubs/printer: socat pty linked as COM1 in the current folder, ioctl shim in LD_PRELOAD).
     [Collection("forms")]
     public class PrintTests
@@ -54,7 +54,7 @@ namespace GaldeNor.Tests
         private const string printerError = "Chyba tiskárny, Zkontrolujte prosím tiskárnu.";
 
         [Fact]
-        public void J11_OrderSlipGoesToThePrinterInCodePage852()
+        public void OrderSlipGoesToThePrinterInCodePage852()
         {
             string printer = Path.Combine(repo(), "stubs", "printer", "printer.sh");
             string capture = Path.Combine(Path.GetTempPath(), "galdenor-printer-" + Guid.NewGuid() + ".out");

@@ -7,13 +7,13 @@ using Xunit;
 
 namespace GaldeNor.Tests
 {
-    // J10: the About panel checks for and downloads an update from the update host stand-in
+    // The About panel checks for and downloads an update from the update host stand-in
     // (stubs/updates: publish.sh fills a folder, serve.py answers as the http_proxy that test.sh sets).
     [Collection("forms")]
     public class UpdateTests
     {
         [Fact]
-        public void J10_AboutChecksAndDownloadsTheUpdateAndReportsAFailedCheck()
+        public void AboutChecksAndDownloadsTheUpdateAndReportsAFailedCheck()
         {
             string updates = Path.Combine(PrintTests.repo(), "stubs", "updates");
             string served = Path.Combine(Path.GetTempPath(), "galdenor-updates-" + Guid.NewGuid());
